@@ -1,0 +1,6 @@
+namespace Assets._Scripts.Events.Ads
+{
+    class RequestInterstitial
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Assets._Scripts.Entities.Cards;
+
+namespace Assets._Scripts.Events.Cards {
+    class GetCardFromChest {
+        public Card card;
+
+        public GetCardFromChest(Card card) {
+            this.card = card;
+        }
+    }
+}

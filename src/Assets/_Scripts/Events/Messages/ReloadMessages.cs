@@ -1,0 +1,4 @@
+namespace Assets._Scripts.Events.Messages {
+    class ReloadMessages {
+    }
+}

@@ -1,0 +1,4 @@
+namespace Assets._Scripts.Events.PopUp {
+    class ShowPrestigePanel {
+    }
+}

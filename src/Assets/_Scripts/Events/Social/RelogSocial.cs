@@ -1,0 +1,7 @@
+namespace Assets._Scripts.Events.Social {
+    class RelogSocial {
+
+        public RelogSocial() {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Assets._Scripts.Server.Events
+{
+    internal class AddFriendSuccess
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using Assets._Scripts.Entities.Arena;
+using Assets._Scripts.Events.ArenaView;
+using Assets._Scripts.Events.Clan;
+using Assets._Scripts.Events.Quest.Achievement;
+using Assets._Scripts.UI.ArenaField;
+using I2.Loc;
+using UnityEngine;
+using uFrame.Kernel;
+using UnityEngine.Events;
+
+namespace Assets._Scripts.UI.ArenaField
+{
+    class ArenaView : uFrameComponent
+    {
+        private InvokeEventButton eventbutton;
+
+        public void Awake()
+        {
+            if (eventbutton == null)
+            {
+                eventbutton = gameObject.GetComponent<InvokeEventButton>();
+                eventbutton.events.AddListener(() =>
+                {
+                    Publish(new ClickOnArenaView());
+                });
+            }
+        }
+    }
+}

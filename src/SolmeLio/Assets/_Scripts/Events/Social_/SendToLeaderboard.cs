@@ -1,0 +1,17 @@
+using Assets._Scripts.Entities.Social;
+
+namespace Assets._Scripts.Events.Social
+{
+    public class SendToLeaderboard
+    {
+        public Leaderboard leaderboard;
+
+        public long count;
+
+        public SendToLeaderboard(Leaderboard leaderboardSurvivedDays, long count)
+        {
+            this.leaderboard = leaderboardSurvivedDays;
+            this.count = count;
+        }
+    }
+}

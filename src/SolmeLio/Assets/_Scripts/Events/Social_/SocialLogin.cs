@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace Assets._Scripts.Events.Social
+{
+	public class SocialLogin
+	{
+		public bool withCloudLoad;
+
+		public SocialLogin(bool withCloudLoad)
+		{
+			this.withCloudLoad = withCloudLoad;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Assets._Scripts.Events.Spinner
+{
+	internal class StartSpinning
+	{
+		
+	}
+}

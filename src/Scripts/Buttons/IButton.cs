@@ -1,6 +1,4 @@
 using Assets._Scripts.Entities;
-using Assets._Scripts.Entities.Fucntions;
-using Assets._Scripts.Extentions;
 using UnityEngine;
 using UnityEngine.UI;
 using uFrame.Kernel;

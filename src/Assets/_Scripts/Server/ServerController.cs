@@ -30,7 +30,6 @@ namespace Assets._Scripts.Server
 	using System.Collections.Generic;
 	using UniRx;
 	using UnityEngine;
-	using uFrame.Attributes;
 	using uFrame.IOC;
 	using uFrame.Kernel;
 	using Crosstales.OnlineCheck;

@@ -1,6 +1,5 @@
 using Assets._Scripts.Events.Fabric;
 using Assets._Scripts.Events.Utils;
-using Assets._Scripts.Models;
 using Assets._Scripts.Services.Networking.Settings;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using Assets._Scripts.Events.MainPanel;
 using TMPro;
 using uFrame.Kernel;
 using UnityEngine;

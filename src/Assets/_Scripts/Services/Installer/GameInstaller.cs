@@ -4,11 +4,11 @@ using Assets._Scripts.Services.DeepLinks;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.Services.User;
 using Assets._Scripts.Services.Utils;
+using Assets._Scripts.Services.Social;
 using Assets._Scripts.Utils;
 using Assets._Scripts.Events.User;
 using uFrame.IOC;
 using uFrame.Kernel;
-using uFrame.Serialization;
 using UnityEngine;
 using Assets._Scripts.Events.StartUp;
 
@@ -36,6 +36,8 @@ namespace Assets._Scripts.Events.Installer
             this.Container.RegisterService(new SpriteColorSwapperService());
             this.Container.RegisterService(new MaterialService());
             this.Container.RegisterService(new SliderStyleService());
+            this.Container.RegisterService(new SocialService());
+            this.Container.RegisterService(new StartUpService());
         }
     }
 }

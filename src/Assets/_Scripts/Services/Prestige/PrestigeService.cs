@@ -2,7 +2,6 @@ namespace Assets._Scripts.Services.Prestige
 {
     using Assets._Scripts.Entities.Cards;
     using Assets._Scripts.Entities.Enums;
-    using Assets._Scripts.Entities.Profile;
     using Assets._Scripts.Events.StartUp;
     using Assets._Scripts.Events.User;
     using Assets._Scripts.Utils;

@@ -5,7 +5,6 @@ using Assets._Scripts.Events;
 using Assets._Scripts.Events.Achievements;
 using Assets._Scripts.Events.Social;
 using Assets._Scripts.Events.User;
-using uFrame.Attributes;
 using uFrame.IOC;
 using uFrame.Kernel;
 using UniRx;

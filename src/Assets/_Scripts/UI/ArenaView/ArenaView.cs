@@ -1,7 +1,5 @@
 using Assets._Scripts.Entities.Arena;
 using Assets._Scripts.Events.ArenaView;
-using Assets._Scripts.Events.Clan;
-using Assets._Scripts.Events.Quest.Achievement;
 using Assets._Scripts.UI.ArenaField;
 using I2.Loc;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Assets._Scripts.Animation;
 using Assets._Scripts.Entities.Cards;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Services.StartUp;

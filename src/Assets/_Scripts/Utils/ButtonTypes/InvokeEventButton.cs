@@ -1,10 +1,8 @@
 using Assets._Scripts.Services.Utils;
-using Kernel;
 using TMPro;
 using uFrame.Kernel;
 using UnityEngine;
 using UnityEngine.Events;
-using UnityEngine.Profiling;
 using UnityEngine.UI;
 
 /// <summary>

@@ -7,6 +7,7 @@ using uFrame.Kernel;
 using Assets._Scripts.Entities.User;
 using uFrame.IOC;
 using Assets._Scripts.Events.User;
+using Assets._Scripts.Server.Security;
 
 namespace Assets._Scripts.Services.StartUp {
     public class LokalSaveService : SystemService {

@@ -1,6 +1,5 @@
 using Assets._Scripts.Entities.User;
 using Assets._Scripts.Server.Events;
-using Assets._Scripts.Server.Events.Messages;
 using uFrame.IOC;
 using uFrame.Kernel;
 using System;

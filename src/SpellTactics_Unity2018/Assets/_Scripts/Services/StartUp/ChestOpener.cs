@@ -3,7 +3,6 @@ using Assets._Scripts.Entities.Cards.Rewards;
 using Assets._Scripts.Entities.Chests;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Utils;
-using LocalDB.DB;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,145 @@
+// The start: builds in code what the game's Unity scene holds and steps the frame loop (Unity's part).
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using Assets._Scripts.Events.Installer;
+using Assets._Scripts.Events.Log;
+using uFrame.Kernel;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public static class GameScene
+{
+    static readonly Assembly game = typeof(GameInstaller).Assembly;
+
+    // Builds the scene (kernel, installer, one GameObject per scene service with the views its fields reference)
+    // and steps the frame loop until the kernel has loaded. A deep link the platform opened the app with may be given.
+    public static bool log = true;
+
+    public static void boot(string deeplink = null)
+    {
+        FrameLoop.reset();
+        if (log) EventAggregator.published += print;
+        prefabs();
+        var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+        camera.AddComponent<Camera>();
+        var kernel = new GameObject("Kernel");
+        kernel.SetActive(false);
+        kernel.AddComponent<GameInstaller>();
+        kernel.AddComponent<uFrameKernel>();
+        foreach (var type in game.GetTypes().Where(t => typeof(SystemServiceMonoBehavior).IsAssignableFrom(t) && !t.IsAbstract
+                     && !game.GetTypes().Any(s => s.BaseType == t)))
+            add(new GameObject(type.Name), type);
+        if (deeplink != null) Application.absoluteURL = deeplink;
+        kernel.SetActive(true);
+        while (!uFrameKernel.IsKernelLoaded) FrameLoop.step(0.02f);
+    }
+
+    static void print(object e)
+    {
+        Console.WriteLine (e is ShowLog l ? "[ShowLog] " + l.log : "[event] " + e.GetType().Name);
+    }
+
+    // Runs the game in real time, or for the given seconds of game time at once.
+    public static void run(float seconds, float frame = 0.02f)
+    {
+        for (float t = 0; t < seconds; t += frame) FrameLoop.step(frame);
+    }
+
+    // Steps frames in real time until the condition holds (web answers come back on other threads).
+    public static bool until(Func<bool> condition, float timeoutSeconds = 10)
+    {
+        var end = DateTime.Now.AddSeconds(timeoutSeconds);
+        while (!condition() && DateTime.Now < end) { FrameLoop.step(0.02f); System.Threading.Thread.Sleep(5); }
+        return condition();
+    }
+
+    public static T service<T>() where T : class => uFrameKernel.Container.Resolve<T>() ?? Object.FindObjectOfType(typeof(T)) as T;
+
+    public static void publish(object evt) => uFrameKernel.EventAggregator.Publish(evt);
+
+    // A component on an inactive GameObject, its fields filled like the scene's serialized references, then activated.
+    static Component add(GameObject go, Type type, int depth = 0)
+    {
+        bool active = go.activeSelf;
+        go.SetActive(false);
+        var c = go.GetComponent(type) ?? go.AddComponent(type);
+        fill(c, depth);
+        go.SetActive(active);
+        return c;
+    }
+
+    static void fill(Component c, int depth)
+    {
+        foreach (var f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (f.GetValue(c) is Object o && o != null || f.IsInitOnly) continue;
+            var value = reference(c, f.Name, f.FieldType, depth);
+            if (value == null && f.GetValue(c) == null && (typeof(UnityEngine.Events.UnityEventBase).IsAssignableFrom(f.FieldType)
+                    || f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>)))
+                value = Activator.CreateInstance(f.FieldType);
+            if (value != null) f.SetValue(c, value);
+            else if (f.FieldType.IsArray && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()) && f.GetValue(c) == null)
+            {
+                var items = Array.CreateInstance(f.FieldType.GetElementType(), 0);
+                f.SetValue(c, items);
+            }
+        }
+    }
+
+    static object reference(Component owner, string name, Type type, int depth)
+    {
+        if (type == typeof(GameObject))
+            return child(owner, name);
+        if (type == typeof(Transform) || type == typeof(RectTransform))
+            return child(owner, name).transform;
+        if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && depth < 3)
+            return add(child(owner, name), type, depth + 1);
+        if (typeof(Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && type != typeof(Object))
+            return Resources.Load(name, type);
+        return null;
+    }
+
+    static bool asset;
+
+    static GameObject child(Component owner, string name)
+    {
+        var go = asset ? FrameLoop.prefab(name) : new GameObject(name);
+        go.transform.SetParent(owner.transform);
+        return go;
+    }
+
+    // The prefabs the services load from Resources or instantiate from their fields.
+    static void prefabs()
+    {
+        asset = true;
+        prefab("LoadingPanel", "Canvas", "LoadingOverlayView");
+        prefab("Prefabs/Language/LanguageViewItem", "LanguageViewItem");
+        prefab("Prefabs/ValueNotification/Field", "ValueNotificationItem");
+        for (int i = 0; i < 22; i++) prefab("Prefabs/Arenas/Arena" + i, "Animator", "ArenaOverViewSeasonItem");
+        asset = false;
+    }
+
+    static GameObject prefab(string path, params string[] components)
+    {
+        var go = FrameLoop.prefab(path.Substring(path.LastIndexOf('/') + 1));
+        foreach (var name in components)
+            add(go, game.GetTypes().FirstOrDefault(t => t.Name == name) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name));
+        FrameLoop.addResource(path, go);
+        return go;
+    }
+
+    public static void Main(string[] args)
+    {
+        boot(args.FirstOrDefault(a => a.Contains("://")));
+        var last = DateTime.Now;
+        while (!Application.quitRequested)
+        {
+            System.Threading.Thread.Sleep(20);
+            var now = DateTime.Now;
+            FrameLoop.step((float)(now - last).TotalSeconds);
+            last = now;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Assets._Scripts.Entities.Enums
+{
+    public enum MESSAGE_GIFT_TYPE
+    {
+        GOLD,
+        GEMS
+    }
+}

@@ -1,0 +1,28 @@
+namespace Assets._Scripts.Entities.Enums
+{
+    public enum QUEST_TYPE
+    {
+        NONE,
+        COLLECT_COMMON_CARDS,
+        COLLECT_RARE_CARDS,
+        COLLECT_EPIC_CARDS,
+        COLLECT_LEGENDARY_CARDS,
+        COLLECT_GOLD,
+        COLLECT_GEMS,
+        COLLECT_POKALS,
+        OPEN_WOODEN_CHEST,
+        OPEN_SILVER_CHEST,
+        OPEN_GOLD_CHEST,
+        OPEN_MAGICAL_CHEST,
+        OPEN_GIANT_CHEST,
+        OPEN_EPIC_CHEST,
+        OPEN_SUPERMAGICAL_CHEST,
+        OPEN_LEGENDARY_CHEST,
+        OPEN_KING_CHEST,
+        OPEN_LKING_CHEST,
+        OPEN_DRAFT_CHEST,
+        OPEN_LIGHTENING_CHEST,
+        OPEN_FORTUNE_CHEST,
+        WATCH_VIDEOS
+    }
+}

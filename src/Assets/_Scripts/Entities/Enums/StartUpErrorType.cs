@@ -1,0 +1,9 @@
+namespace Assets._Scripts.Entities.Enums
+{
+    public enum StartUpErrorType
+    {
+        NOINTERNET,
+        MAINTENANCE,
+        LOGINFAILED
+    }
+}

@@ -1,0 +1,8 @@
+namespace Assets._Scripts.Entities.Enums
+{
+    public enum VIDEOAD_PLACEMENT
+    {
+        CINEMA,
+        FREE_GOLD
+    }
+}

@@ -1,0 +1,9 @@
+namespace Assets._Scripts.Server.Models.Basic
+{
+    public abstract class BaseDto
+    {
+        public virtual void Validate()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Assets._Scripts.Server.Models.Basic
+{
+    public class EmptyDto : BaseDto
+    {
+    }
+}

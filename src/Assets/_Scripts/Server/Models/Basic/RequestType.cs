@@ -1,0 +1,8 @@
+namespace Assets._Scripts.Server.Models.Basic
+{
+    public enum RequestType
+    {
+        Get,
+        Post
+    }
+}

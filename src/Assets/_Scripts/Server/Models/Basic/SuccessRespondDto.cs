@@ -1,0 +1,7 @@
+namespace Assets._Scripts.Server.Models.Basic
+{
+    public class SuccessRespondDto : BaseDto
+    {
+        public bool Success { get; set; }
+    }
+}

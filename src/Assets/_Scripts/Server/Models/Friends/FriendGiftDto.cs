@@ -1,0 +1,16 @@
+using Assets._Scripts.Server.Models.Basic;
+
+namespace Assets._Scripts.Server.Models.Friends
+{
+    public class FriendGiftDto : BaseDto
+    {
+        public long Userid { get; set; }
+        public long Friendid { get; set; }
+
+        public FriendGiftDto(long userid, long friendid)
+        {
+            Userid = userid;
+            Friendid = friendid;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Assets._Scripts.Server.Security
+{
+    public class AES
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets._Scripts.Server.Security
+{
+    public static class SecretString
+    {
+        public static string secret = "chestsimulator";
+    }
+}

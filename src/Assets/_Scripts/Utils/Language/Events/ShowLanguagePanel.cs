@@ -1,0 +1,6 @@
+namespace Assets._Scripts.Utils.Language.Events
+{
+    public class ShowLanguagePanel
+    {
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for the analytics SDK behind FabricEventService: logged events are printed and recorded.
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Analytics
+{
+    public static class Answers
+    {
+        public static readonly List<string> Logged = new List<string>();
+
+        public static void LogCustom(string eventName, Dictionary<string, object> attributes = null)
+        {
+            string line = eventName;
+            if (attributes != null)
+            {
+                foreach (var a in attributes)
+                {
+                    line += " " + a.Key + "=" + a.Value;
+                }
+            }
+            Logged.Add(line);
+            Debug.Log("[Analytics] " + line);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for UnityEngine.EventSystems: pointer handler interfaces and event data.
+namespace UnityEngine.EventSystems
+{
+    public class BaseEventData { }
+
+    public class PointerEventData : BaseEventData { }
+
+    public interface IPointerClickHandler { void OnPointerClick(PointerEventData eventData); }
+    public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }
+    public interface IPointerUpHandler { void OnPointerUp(PointerEventData eventData); }
+}

@@ -1,0 +1,77 @@
+// Stand-in for UnityEngine.Networking: UnityWebRequest does a real HTTP call with System.Net.Http; Send() yields until the response is in.
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace UnityEngine.Networking
+{
+    public class UploadHandler
+    {
+        internal byte[] payload;
+    }
+
+    public sealed class UploadHandlerRaw : UploadHandler
+    {
+        public UploadHandlerRaw(byte[] data) { payload = data; }
+    }
+
+    public class DownloadHandler
+    {
+        internal byte[] payload = new byte[0];
+        public string text { get { return System.Text.Encoding.UTF8.GetString(payload); } }
+    }
+
+    public sealed class DownloadHandlerBuffer : DownloadHandler { }
+
+    public sealed class UnityWebRequestAsyncOperation : AsyncOperation
+    {
+        internal Task task;
+        public override bool isDone { get { return task.IsCompleted; } }
+        public override float progress { get { return task.IsCompleted ? 1 : 0; } }
+    }
+
+    public class UnityWebRequest
+    {
+        static readonly HttpClient client = new HttpClient();
+        readonly Dictionary<string, string> headers = new Dictionary<string, string>();
+        Task task;
+        public string url;
+        public string method = "GET";
+        public UploadHandler uploadHandler;
+        public DownloadHandler downloadHandler;
+        public long responseCode { get; private set; }
+        public string error { get; private set; }
+        public bool isDone { get { return task != null && task.IsCompleted; } }
+
+        public UnityWebRequest(string url) { this.url = url; }
+
+        public void SetRequestHeader(string name, string value) { headers[name] = value; }
+
+        public AsyncOperation Send()
+        {
+            task = Run();
+            return new UnityWebRequestAsyncOperation { task = task };
+        }
+
+        async Task Run()
+        {
+            try
+            {
+                var msg = new HttpRequestMessage(new HttpMethod(method), url);
+                if (uploadHandler != null)
+                {
+                    msg.Content = new ByteArrayContent(uploadHandler.payload);
+                    if (headers.TryGetValue("Content-Type", out var ct)) msg.Content.Headers.TryAddWithoutValidation("Content-Type", ct);
+                }
+                foreach (var h in headers) if (h.Key != "Content-Type") msg.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                var resp = await client.SendAsync(msg).ConfigureAwait(false);
+                responseCode = (long)resp.StatusCode;
+                var body = await resp.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                if (downloadHandler != null) downloadHandler.payload = body;
+                if (!resp.IsSuccessStatusCode) error = "HTTP/1.1 " + responseCode + " " + resp.ReasonPhrase;
+            }
+            catch (Exception e) { error = e.Message; }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System.Diagnostics;
+using System.Net.Sockets;
+using Assets._Scripts.Events.User;
+using uFrame.Kernel;
+using UnityEngine;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests;
+
+// Starts the server stand-in once for all tests, and boots the game the example's way.
+public sealed class GameFixture : IDisposable
+{
+    public static readonly string Url;
+    static readonly Process server;
+    static readonly List<object> events = new();
+
+    static GameFixture()
+    {
+        var free = new TcpListener(System.Net.IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        Url = "http://127.0.0.1:" + port + "/";
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", Url);
+        Environment.SetEnvironmentVariable("GAME_DATA_PATH", Path.Combine(Path.GetTempPath(), "cardgame-tests-" + Environment.ProcessId));
+        server = Process.Start(new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "GameServer.dll") + " " + port) { RedirectStandardOutput = true });
+        server.StandardOutput.ReadLine();
+        AppDomain.CurrentDomain.ProcessExit += (_, _) => server.Kill();
+        GameScene.log = false;
+    }
+
+    public void Dispose() { }
+
+    // A fresh game: no save unless kept, booted, started and logged in.
+    public static PlayerService boot(bool keepSave = false, string deeplink = null)
+    {
+        if (!keepSave) Directory.Delete(Application.persistentDataPath, true);
+        events.Clear();
+        GameScene.boot(deeplink);
+        EventAggregator.published += events.Add;
+        var player = GameScene.service<PlayerService>();
+        GameScene.until(() => events.Any(e => e.GetType().Name == "StartUpReady"));
+        GameScene.run(0.1f);
+        return player;
+    }
+
+    public static bool published<T>() => events.OfType<T>().Any();
+    public static T last<T>() => events.OfType<T>().LastOrDefault();
+}
+
+[CollectionDefinition("game")]
+public class GameCollection : ICollectionFixture<GameFixture> { }

@@ -17,6 +17,9 @@ public static class GameScene
     // and steps the frame loop until the kernel has loaded. A deep link the platform opened the app with may be given.
     public static bool log = true;
 
+    // The views placed in the scene itself (not services, not prefabs), by class name.
+    static readonly string[] views = { };
+
     public static void boot(string deeplink = null)
     {
         FrameLoop.reset();
@@ -31,6 +34,8 @@ public static class GameScene
         foreach (var type in game.GetTypes().Where(t => typeof(SystemServiceMonoBehavior).IsAssignableFrom(t) && !t.IsAbstract
                      && !game.GetTypes().Any(s => s.BaseType == t)))
             add(new GameObject(type.Name), type);
+        foreach (var name in views)
+            add(new GameObject(name), type(name));
         if (deeplink != null) Application.absoluteURL = deeplink;
         kernel.SetActive(true);
         while (!uFrameKernel.IsKernelLoaded) FrameLoop.step(0.02f);
@@ -54,6 +59,9 @@ public static class GameScene
         while (!condition() && DateTime.Now < end) { FrameLoop.step(0.02f); System.Threading.Thread.Sleep(5); }
         return condition();
     }
+
+    // A scene object of the type, active or not.
+    public static T view<T>() where T : Object => Object.FindObjectsOfType<T>(true).FirstOrDefault();
 
     public static T service<T>() where T : class => uFrameKernel.Container.Resolve<T>() ?? Object.FindObjectOfType(typeof(T)) as T;
 
@@ -121,11 +129,14 @@ public static class GameScene
         asset = false;
     }
 
+    static Type type(string name) =>
+        game.GetTypes().FirstOrDefault(t => t.Name == name) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name);
+
     static GameObject prefab(string path, params string[] components)
     {
         var go = FrameLoop.prefab(path.Substring(path.LastIndexOf('/') + 1));
         foreach (var name in components)
-            add(go, game.GetTypes().FirstOrDefault(t => t.Name == name) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name));
+            add(go, type(name));
         FrameLoop.addResource(path, go);
         return go;
     }

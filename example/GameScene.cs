@@ -20,10 +20,11 @@ public static class GameScene
     // The views placed in the scene itself (not services, not prefabs), by class name.
     static readonly string[] views = { };
 
-    public static void boot(string deeplink = null)
+    public static void boot(string deeplink = null, Action<object> listener = null)
     {
         FrameLoop.reset();
         if (log) EventAggregator.published += print;
+        EventAggregator.published += listener;
         prefabs();
         var camera = new GameObject("Main Camera") { tag = "MainCamera" };
         camera.AddComponent<Camera>();

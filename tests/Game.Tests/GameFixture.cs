@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Net.Sockets;
 using Assets._Scripts.Events.User;
+using Assets._Scripts.Services.StartUp;
 using uFrame.Kernel;
 using UnityEngine;
 
@@ -17,15 +18,11 @@ public sealed class GameFixture : IDisposable
 
     static GameFixture()
     {
-        var free = new TcpListener(System.Net.IPAddress.Loopback, 0);
-        free.Start();
-        int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
-        free.Stop();
+        int port = freePort();
         Url = "http://127.0.0.1:" + port + "/";
         Environment.SetEnvironmentVariable("GAME_SERVER_URL", Url);
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", Path.Combine(Path.GetTempPath(), "cardgame-tests-" + Environment.ProcessId));
-        server = Process.Start(new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "GameServer.dll") + " " + port) { RedirectStandardOutput = true });
-        server.StandardOutput.ReadLine();
+        server = startServer(port);
         AppDomain.CurrentDomain.ProcessExit += (_, _) => server.Kill();
         GameScene.log = false;
     }
@@ -37,12 +34,29 @@ public sealed class GameFixture : IDisposable
     {
         if (!keepSave) Directory.Delete(Application.persistentDataPath, true);
         events.Clear();
-        GameScene.boot(deeplink);
-        EventAggregator.published += events.Add;
+        OnlineService.isLogin = OnlineService.isMaintenance = false; // statics start false in a new process
+        GameScene.boot(deeplink, events.Add);
         var player = GameScene.service<PlayerService>();
         GameScene.until(() => events.Any(e => e.GetType().Name == "StartUpReady"));
         GameScene.run(0.1f);
         return player;
+    }
+
+    // The server stand-in as a process of its own (e.g. a second one with --maintenance).
+    public static Process startServer(int port, string options = "")
+    {
+        var p = Process.Start(new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "GameServer.dll") + " " + port + " " + options) { RedirectStandardOutput = true });
+        p.StandardOutput.ReadLine();
+        return p;
+    }
+
+    public static int freePort()
+    {
+        var free = new TcpListener(System.Net.IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        return port;
     }
 
     public static bool published<T>() => events.OfType<T>().Any();

@@ -1,7 +1,12 @@
 using Assets._Scripts.Entities.Cards;
 using Assets._Scripts.Entities.Chests;
 using Assets._Scripts.Entities.Enums;
-using Assets._Scripts.Events.LoadingPanel;
+using Assets._Scripts.Events.Friends;
+using Assets._Scripts.Events.Online;
+using Assets._Scripts.Events.Social;
+using Assets._Scripts.Events.StartUp;
+using Assets._Scripts.Server;
+using Assets._Scripts.Services.PopUp;
 using Assets._Scripts.Server.Events;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.UI.LoadingPanel;
@@ -38,6 +43,74 @@ public class StartTests
         var again = boot(keepSave: true).Player;
         Assert.Equal(4321, again.Gold);
         Assert.Equal(first.Playerdbid, again.Playerdbid);
+    }
+
+    [Fact]
+    public void without_the_server_the_game_still_starts()
+    {
+        string dead = "http://127.0.0.1:" + freePort() + "/";
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", dead);
+        CSSettings.ApiPathMaintenance = dead;
+        try
+        {
+            var player = boot().Player;
+            Assert.True(published<MaintenanceCheckFailed>());
+            Assert.True(published<StartUpReady>());
+            Assert.False(OnlineService.isLogin);
+            Assert.Equal(0, player.Playerdbid);
+            Assert.Equal(StaticValues.maxQuestAvailable, player.Quests.Count);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", Url);
+            CSSettings.ApiPathMaintenance = Url;
+        }
+    }
+
+    [Fact]
+    public void maintenance_shows_the_maintenance_panel_and_skips_the_login()
+    {
+        int port = freePort();
+        using var maintenance = startServer(port, "--maintenance");
+        CSSettings.ApiPathMaintenance = "http://127.0.0.1:" + port + "/";
+        try
+        {
+            boot();
+            Assert.True(OnlineService.isMaintenance);
+            Assert.True(GameScene.service<PopUpPanelService>().panel_maintenance.gameObject.activeSelf);
+            Assert.False(published<LoginIntoServer>());
+            Assert.True(published<StartUpReady>());
+        }
+        finally
+        {
+            CSSettings.ApiPathMaintenance = Url;
+            maintenance.Kill();
+        }
+    }
+
+    [Fact]
+    public void failed_sign_in_gives_a_generated_name()
+    {
+        Environment.SetEnvironmentVariable("GAME_SOCIAL_FAIL", "1");
+        try
+        {
+            var player = boot().Player;
+            Assert.True(published<SocialLoginFailed>());
+            Assert.Matches("^Player[0-9]{5}$", player.Name);
+            Assert.False(player.CanRename);
+            Assert.True(published<StartUpReady>());
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("GAME_SOCIAL_FAIL", null);
+        }
+    }
+
+    [Fact]
+    public void an_add_friend_deep_link_is_handed_on_when_the_start_is_ready()
+    {
+        boot(deeplink: "cardgame://addfriend/42");
+        Assert.Equal("42", last<AddFriendFromDeepLink>().friendcode);
     }
 
     [Fact]

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using Assets._Scripts.Events.Installer;
 using Assets._Scripts.Events.Log;
+using Assets._Scripts.Events.User;
 using uFrame.Kernel;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -44,7 +45,10 @@ public static class GameScene
 
     static void print(object e)
     {
-        Console.WriteLine (e is ShowLog l ? "[ShowLog] " + l.log : "[event] " + e.GetType().Name);
+        Console.WriteLine(e is ShowLog l ? "[ShowLog] " + l.log : "[event] " + e.GetType().Name);
+        if (e is PlayerLoaded p)
+            Console.WriteLine("[start] version " + VersionService.VERSIONCODE + " (" + VersionService.BUNDLE_IDENTIFIER + "); player " + p._player.Name
+                + ": quests " + p._player.Quests.Count + ", cinema quests " + p._player.Cinemaquests.Count + ", trophies " + p._player.Pokal);
     }
 
     // Runs the game in real time, or for the given seconds of game time at once.

@@ -19,7 +19,41 @@ public static class GameScene
     public static bool log = true;
 
     // The views placed in the scene itself (not services, not prefabs), by class name.
-    static readonly string[] views = { };
+    static readonly string[] views = { "ShareOpenChest", "ShareOnNewsMenu", "SocialButton", "ValueNotification", "PlayerValuesView", "CanvasScaleActiver", "ArenaField", "ChestField" };
+
+    // The scene's own panel a field declared as a base class references (a panel slot holds its popup), by field name.
+    static readonly System.Collections.Generic.Dictionary<string, string> panels = new()
+    {
+        ["panel_quest"] = "QuestPopUp", ["panel_cinema"] = "CinemaPopUp",
+        ["panel_card_info"] = "CardInfoPopUp", ["panel_fortune_preview"] = "FortunePreviewPopUp", ["panel_setting"] = "SettingPopUp",
+        ["panel_statistic"] = "StatisticPopUp", ["panel_closeapp"] = "CloseAppPopUp", ["panel_rateapp"] = "RateAppPopUp",
+        ["panel_news"] = "PopUpPanel", ["panel_maintenance"] = "PopUpPanel", ["panel_addfriends"] = "AddFriendsPopUp",
+        ["panel_friendview"] = "FriendViewPopUp", ["panel_messages"] = "MessagesPopUp", ["panel_simplemessage"] = "SimpleMessagePopUp",
+        ["panel_renameuser"] = "RenameUserPopUp", ["panel_tournementpreview"] = "TournamentPreviewPopUp",
+        ["panel_languages"] = "LanguagePopUp", ["panel_playerversion21info"] = "PopUpPanel",
+        ["panel_events"] = "PanelEvents",
+        ["chestview"] = "ChestView", ["yougotfield"] = "YouGotField", ["strikefield"] = "YouGotField", ["simplecommoncard"] = "SimpleCommonCardView",
+        ["simplelegendarycard"] = "SimpleLegendaryCardView", ["multicommoncard"] = "MultiCommonCardView", ["multilegendarycard"] = "MultiLegendaryCardView",
+    };
+
+    // The prefab a GameObject field references (a service instantiates from it), by class and field: its components.
+    static readonly System.Collections.Generic.Dictionary<string, string[]> fieldprefabs = new()
+    {
+        ["InfoMessageService.prefab"] = new[] { "InfoMessageView" }, ["FortunePreviewPopUp.prefab"] = new[] { "YouGotCardView" },
+        ["YouGotField.prefab"] = new[] { "YouGotCardView" }, ["strikefield.prefab"] = new[] { "StrikeYouGotCardView" },
+    };
+
+    // The components a view takes from its own GameObject (GetComponent), by class.
+    static readonly System.Collections.Generic.Dictionary<string, string> companions = new() { ["SliderIcon"] = "Animator" };
+
+    // How many items an array of scene objects holds, by class and field.
+    static readonly System.Collections.Generic.Dictionary<string, int> counts = new()
+    {
+        ["QuestPopUp.questviews"] = Assets._Scripts.Utils.StaticValues.maxQuestAvailable,
+        ["CinemaPopUp.questviews"] = Assets._Scripts.Utils.StaticValues.maxCinemaQuestAvailable,
+        ["CardInfoPopUp.attributeviews"] = 6, ["ArenaOverviewItem.cardrows"] = 4, ["ArenaOverViewCardRow.cardviews"] = 4,
+        ["SeasonIconView.icons"] = 9, ["ChestField.items"] = 4, ["YouGotField.contentlist"] = 4, ["PrestigeIconView.icons"] = Assets._Scripts.Utils.StaticValues.maxPrestige,
+    };
 
     public static void boot(string deeplink = null, Action<object> listener = null)
     {
@@ -38,6 +72,9 @@ public static class GameScene
             add(new GameObject(type.Name), type);
         foreach (var name in views)
             add(new GameObject(name), type(name));
+        // The spinner wheel's eight parts of 45 degrees, as the scene sets them.
+        view<Assets._Scripts.UI.Spinner.SpinnerPanel>().spinnerparts = Enumerable.Range(0, 8).Select(i => new Assets._Scripts.UI.Spinner.Spinnerparts
+            { start = i * 45, end = i * 45 + 44, part = (Assets._Scripts.UI.Spinner.SpinnerPartView)add(new GameObject("part" + i), typeof(Assets._Scripts.UI.Spinner.SpinnerPartView)) }).ToArray();
         if (deeplink != null) Application.absoluteURL = deeplink;
         kernel.SetActive(true);
         while (!uFrameKernel.IsKernelLoaded) FrameLoop.step(0.02f);
@@ -73,11 +110,12 @@ public static class GameScene
     public static void publish(object evt) => uFrameKernel.EventAggregator.Publish(evt);
 
     // A component on an inactive GameObject, its fields filled like the scene's serialized references, then activated.
-    static Component add(GameObject go, Type type, int depth = 0)
+    public static Component add(GameObject go, Type type, int depth = 0)
     {
         bool active = go.activeSelf;
         go.SetActive(false);
         var c = go.GetComponent(type) ?? go.AddComponent(type);
+        if (companions.TryGetValue(type.Name, out var companion)) go.AddComponent(GameScene.type(companion));
         fill(c, depth);
         go.SetActive(active);
         return c;
@@ -85,7 +123,7 @@ public static class GameScene
 
     static void fill(Component c, int depth)
     {
-        foreach (var f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        foreach (var f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Where(x => (x.IsPublic || x.IsDefined(typeof(SerializeField))) && !x.IsDefined(typeof(uFrame.IOC.InjectAttribute))))
         {
             if (f.GetValue(c) is Object o && o != null || f.IsInitOnly) continue;
             var value = reference(c, f.Name, f.FieldType, depth);
@@ -95,7 +133,9 @@ public static class GameScene
             if (value != null) f.SetValue(c, value);
             else if (f.FieldType.IsArray && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()) && f.GetValue(c) == null)
             {
-                var items = Array.CreateInstance(f.FieldType.GetElementType(), 0);
+                counts.TryGetValue(c.GetType().Name + "." + f.Name, out int n);
+                var items = Array.CreateInstance(f.FieldType.GetElementType(), n);
+                for (int i = 0; i < n; i++) items.SetValue(reference(c, f.Name + i, f.FieldType.GetElementType(), depth), i);
                 f.SetValue(c, items);
             }
         }
@@ -103,11 +143,25 @@ public static class GameScene
 
     static object reference(Component owner, string name, Type type, int depth)
     {
+        if (panels.TryGetValue(name, out var panel))
+        {
+            var go = child(owner, name);
+            go.SetActive(false);
+            return add(go, GameScene.type(panel));
+        }
+        if (type == typeof(GameObject) && (fieldprefabs.TryGetValue(owner.name + "." + name, out var parts) || fieldprefabs.TryGetValue(owner.GetType().Name + "." + name, out parts)))
+        {
+            bool was = asset;
+            asset = true;
+            var go = prefab(owner.GetType().Name + "/" + name, parts);
+            asset = was;
+            return go;
+        }
         if (type == typeof(GameObject))
             return child(owner, name);
         if (type == typeof(Transform) || type == typeof(RectTransform))
             return child(owner, name).transform;
-        if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && depth < 3)
+        if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && depth < 5)
             return add(child(owner, name), type, depth + 1);
         if (typeof(Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && type != typeof(Object))
             return Resources.Load(name, type);
@@ -130,7 +184,8 @@ public static class GameScene
         prefab("LoadingPanel", "Canvas", "LoadingOverlayView");
         prefab("Prefabs/Language/LanguageViewItem", "LanguageViewItem");
         prefab("Prefabs/ValueNotification/Field", "ValueNotificationItem");
-        for (int i = 0; i < 22; i++) prefab("Prefabs/Arenas/Arena" + i, "Animator", "ArenaOverViewSeasonItem");
+        for (int i = 0; i < 22; i++) prefab("Prefabs/Arenas/Arena" + i, "Animator", "ArenaOverViewSeasonItem", "InvokeEventButton", "ArenaView");
+        add((GameObject)Resources.Load("Prefabs/Arenas/Arena0", typeof(GameObject)), type("ArenaTButterfllyReset"));
         asset = false;
     }
 

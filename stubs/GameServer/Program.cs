@@ -262,6 +262,15 @@ namespace GameServer
             return Now < TournamentEnd ? "ACTIVE" : "ENDED";
         }
 
+        // a member who joined before the game's player: a player of the server with a name, a level and the cards sent
+        public void AddMember(string name, int level, int cards)
+        {
+            var player = new Player { Dbid = players.Count + 1, Playerid = "member-" + name, Data = new JObject { ["Name"] = name, ["Level"] = level } };
+            players[player.Dbid] = player;
+            memberOrder.Add(player.Dbid);
+            memberCards[player.Dbid] = cards;
+        }
+
         List<long> Ranking()
         {
             return memberOrder.OrderByDescending(id => memberCards[id]).ToList();
@@ -373,6 +382,10 @@ namespace GameServer
                 TournamentStart = now + long.Parse(Option(args, "--tournament-starts-in", "0")),
             };
             server.TournamentEnd = server.TournamentStart + long.Parse(Option(args, "--tournament-length", (3 * 24 * 3600).ToString()));
+            server.AddMember("Anna", 7, 40);
+            server.AddMember("Ben", 5, 25);
+            server.AddMember("Carla", 3, 8);
+            server.AddMember("Dario", 2, 3);
 
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");

@@ -47,6 +47,7 @@ public sealed class GameFixture : IDisposable
     {
         var p = Process.Start(new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "GameServer.dll") + " " + port + " " + options) { RedirectStandardOutput = true });
         p.StandardOutput.ReadLine();
+        _ = p.StandardOutput.ReadToEndAsync(); // drained, or the server blocks once its output pipe is full
         return p;
     }
 
@@ -61,6 +62,7 @@ public sealed class GameFixture : IDisposable
 
     public static bool published<T>() => events.OfType<T>().Any();
     public static T last<T>() => events.OfType<T>().LastOrDefault();
+    public static IEnumerable<T> all<T>() => events.OfType<T>();
 }
 
 [CollectionDefinition("game")]

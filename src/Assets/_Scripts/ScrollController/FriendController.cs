@@ -46,6 +46,12 @@ namespace Assets._Scripts.ScrollController
             {
                 scroller.RefreshActiveCellViews();
             }).AddTo(Disposer);
+
+            OnEvent<ShowFriendsPanel>().Subscribe(_ =>
+            {
+                show();
+                Publish(new LoadFriends());
+            }).AddTo(Disposer);
         }
 
         public void show()

@@ -1,6 +1,7 @@
 using Assets._Scripts.Entities.Messages;
 using Assets._Scripts.Entities.Tournaments;
 using Assets._Scripts.Events.Messages;
+using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.UI.Messages;
@@ -44,6 +45,11 @@ namespace Assets._Scripts.ScrollController
             OnEvent<UpdateMessages>().Subscribe(_ =>
             {
                 scroller.RefreshActiveCellViews();
+            }).AddTo(Disposer);
+
+            OnEvent<ShowMessagePanel>().Subscribe(_ =>
+            {
+                show();
             }).AddTo(Disposer);
         }
 

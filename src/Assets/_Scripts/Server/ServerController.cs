@@ -446,10 +446,6 @@ namespace Assets._Scripts.Server
 							this.Publish<JoinTournamentFailed>(new JoinTournamentFailed(_.tournament));
 						}
 					}
-					else
-					{
-						this.Publish<JoinTournamentFailed>(new JoinTournamentFailed(_.tournament));
-					}
 				}).AddTo(Disposer);
 
 			this.OnEvent<SendCardsToTournament>()

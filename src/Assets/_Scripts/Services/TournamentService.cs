@@ -135,7 +135,8 @@ namespace Assets._Scripts.Services
                 else if (dto.Tournamenttype == TOURNAMENT_TYPE.CARD)
                 {
 
-                    currentTournament = new TournamentCard(dto.Version, dto.TournamentState, cservice.getCardByID(Convert.ToInt32(dto.Tournamentdata)), createMySelfTournamentMember(dto), dto.Tournamentid, convertTournamentMemberDto(dto), dto.Tournamenttype, dto.Rewards, dto.Start, dto.End, dto.Currenttime, EnumConvertToEnum.ConvertTournamentCostTypeToValueType(dto.Joincosttype), dto.Joincost);
+                    var myself = createMySelfTournamentMember(dto);
+                    currentTournament = new TournamentCard(dto.Version, dto.TournamentState, cservice.getCardByID(Convert.ToInt32(dto.Tournamentdata)), myself, dto.Tournamentid, convertTournamentMemberDto(dto, myself), dto.Tournamenttype, dto.Rewards, dto.Start, dto.End, dto.Currenttime, EnumConvertToEnum.ConvertTournamentCostTypeToValueType(dto.Joincosttype), dto.Joincost);
                 }
             } catch(Exception e)
             {
@@ -175,7 +176,7 @@ namespace Assets._Scripts.Services
             }
         }
 
-        List<TournamentMember> convertTournamentMemberDto(TournamentDto tournament)
+        List<TournamentMember> convertTournamentMemberDto(TournamentDto tournament, TournamentMember myself)
         {
             var members = new List<TournamentMember>();
             //Tournament Member
@@ -184,7 +185,7 @@ namespace Assets._Scripts.Services
                 var dto = tournament.Tournamentmember[i];
                 if (OnlineService.isSelf(dto.Playerid))
                 {
-                    members.Add(createMySelfTournamentMember(tournament));
+                    members.Add(myself);
                 }
                 else
                 {

@@ -302,7 +302,7 @@ namespace Assets._Scripts.Events.Sound
         {
             if (pservice.Player.SoundOn)
             {
-                if (type == SHOP_ITEM_TYPE.FREE_100_GOLD || type == SHOP_ITEM_TYPE.GOLD_10000 || type == SHOP_ITEM_TYPE.GOLD_100000)
+                if (type == SHOP_ITEM_TYPE.FREE_100_GOLD || type == SHOP_ITEM_TYPE.GOLD_1000 || type == SHOP_ITEM_TYPE.GOLD_10000 || type == SHOP_ITEM_TYPE.GOLD_100000)
                 {
                     play_getValue(VALUE_TYPE.GOLD);
                 } else if (type == SHOP_ITEM_TYPE.POKALBOOSTER || type == SHOP_ITEM_TYPE.POPUPADSBOOSTER)

@@ -1,6 +1,7 @@
 using Assets._Scripts.Entities.Arena;
 using Assets._Scripts.Events.ArenaView;
 using uFrame.Kernel;
+using UniRx;
 using UnityEngine;
 
 namespace Assets._Scripts.UI.ArenaView
@@ -10,6 +11,12 @@ namespace Assets._Scripts.UI.ArenaView
         private GameObject current_arena_view;
         private Transform parent;
         private League currentdrawedLeague;
+
+        public override void KernelLoaded()
+        {
+            base.KernelLoaded();
+            this.OnEvent<ShowNewArenaOnArenaField>().Subscribe(a => { showNewArena(a._arena); }).AddTo(Disposer);
+        }
 
         public void showNewArena(League arena)
         {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Assets._Scripts.Entities.Arena;
+using Assets._Scripts.Events.ArenaView;
 using Assets._Scripts.Events.User;
 using Newtonsoft.Json;
 using uFrame.IOC;
@@ -46,7 +47,11 @@ namespace Assets._Scripts.Events.StartUp
             }
 
             this.OnEvent<PlayerEnterNewArena>().Subscribe(a => { currentLeague = a._arena; }).AddTo(Disposer);
-            this.OnEvent<PlayerLoaded>().Subscribe(a => { currentLeague = pservice.calculateArena((int)a._player.Pokal); }).AddTo(Disposer);
+            this.OnEvent<PlayerLoaded>().Subscribe(a =>
+            {
+                currentLeague = pservice.calculateArena((int)a._player.Pokal);
+                this.Publish(new ShowNewArenaOnArenaField(currentLeague));
+            }).AddTo(Disposer);
             this.OnEvent<PlayerChangedPokal>().Subscribe(a => { checkLeagueChanged((int)a._player.Pokal); }).AddTo(Disposer);
         }
 
@@ -72,6 +77,8 @@ namespace Assets._Scripts.Events.StartUp
                 currentLeague = league;
                 this.Publish(new PlayerLeaveArena(oldleague));
             }
+            this.Publish(new ShowNewArenaOnArenaField(league));
+            this.Publish(new PlayArenaSound(league));
         }
 
         private class LeagueData

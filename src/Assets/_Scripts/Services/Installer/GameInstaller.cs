@@ -1,6 +1,8 @@
 using Assets._Scripts.Events.Installer;
 using Assets._Scripts.Services.Cinema;
 using Assets._Scripts.Services.DeepLinks;
+using Assets._Scripts.Services.Friends;
+using Assets._Scripts.Services.Messages;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.Services.User;
 using Assets._Scripts.Services.Utils;
@@ -29,6 +31,8 @@ namespace Assets._Scripts.Events.Installer
             this.Container.RegisterService(new CinemaService());
             this.Container.RegisterService(new AdService());
             this.Container.RegisterService(new DeepLinkService());
+            this.Container.RegisterService(new FriendsService());
+            this.Container.RegisterService(new MessagesService());
             this.Container.RegisterService(new SpriteService());
             this.Container.RegisterService(new PreLoadPlayerService());
             this.Container.RegisterService(new PlayerService());
@@ -37,6 +41,7 @@ namespace Assets._Scripts.Events.Installer
             this.Container.RegisterService(new MaterialService());
             this.Container.RegisterService(new SliderStyleService());
             this.Container.RegisterService(new SocialService());
+            this.Container.RegisterService(new ShareService());
             this.Container.RegisterService(new StartUpService());
         }
     }

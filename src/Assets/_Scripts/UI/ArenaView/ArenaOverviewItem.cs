@@ -17,6 +17,7 @@ namespace Assets._Scripts.UI.ArenaView
         public GameObject cardsunlock;
         public GameObject currentarena;
         public ArenaOverViewCardRow[] cardrows;
+        public SeasonIconView seasonicon;
 
         public void SetData(League league, GameObject prefab, int playerarenaid, List<PlayCard> cards)
         {
@@ -32,6 +33,11 @@ namespace Assets._Scripts.UI.ArenaView
             trophies.text = string.Format(ScriptLocalization.Arena.unlockatx, league.PokalCountToEnter);
             currentarena.SetActive(league.Leagueid == playerarenaid);
             cardsunlock.SetActive(cards.Count > 0);
+            seasonicon.image.gameObject.SetActive(false);
+            if (league is Season)
+            {
+                seasonicon.setIcon(league as Season);
+            }
 
             for (int i = 0; i < cardrows.Length; i++)
             {

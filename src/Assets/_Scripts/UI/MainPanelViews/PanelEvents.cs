@@ -87,10 +87,10 @@ namespace Assets._Scripts.UI.MainPanelViews {
             joinbutton.resetEvents();
             joinbutton.setloadingend(ScriptLocalization.Utils.jointounament + " " + tournament.Joincost);
             joinbutton.events.AddListener(() => {
-                if (pservice.byOrRequestCanByItem(tournament.Joincost, true)) {
+                if (pservice.byOrRequestCanByItem(tournament.Joincost, false)) {
                     joinbutton.setloading();
-                    Publish(new JoinTournament(tournament));
                 }
+                Publish(new JoinTournament(tournament));
             });
 
             sendcardsbutton.resetEvents();

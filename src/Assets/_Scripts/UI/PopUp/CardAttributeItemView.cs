@@ -10,10 +10,10 @@ namespace Assets._Scripts.UI.PopUp
         public TMP_Text attributename;
         public TMP_Text attributevalue;
 
-        public void Setup(ICardAttribute attribute)
+        public void Setup(ICardAttribute attribute, bool withchanges = false)
         {
             attributename.text = ScriptLocalization.Get("CardAttributesNames/" + attribute.attributetype);
-            attributevalue.text = attribute.getValueAsString();
+            attributevalue.text = withchanges ? attribute.getValueAsStringWithChangesFromLastLevel() : attribute.getValueAsString();
             gameObject.SetActive(true);
         }
     }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Assets._Scripts.Entities.Arena;
+using Assets._Scripts.Events.ArenaView;
 using Assets._Scripts.Events.PanelController;
 using Assets._Scripts.Events.StartUp;
 using Assets._Scripts.Events.User;
@@ -40,6 +41,11 @@ namespace Assets._Scripts.ScrollController
                     _data = new List<League>();
                 }
                 scroller.ReloadData();
+            }).AddTo(Disposer);
+
+            this.OnEvent<ClickOnArenaView>().Subscribe(_ =>
+            {
+                Publish(new ShowArenaOverview());
             }).AddTo(Disposer);
 
             this.OnEvent<ShowArenaOverview>().Subscribe(_ =>

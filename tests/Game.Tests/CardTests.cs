@@ -1,0 +1,144 @@
+using Assets._Scripts.Entities.Cards;
+using Assets._Scripts.Entities.Enums;
+using Assets._Scripts.Events.Cards;
+using Assets._Scripts.Events.InfoMessage;
+using Assets._Scripts.Events.PopUp;
+using Assets._Scripts.Events.Sound;
+using Assets._Scripts.Events.UpgradeView;
+using Assets._Scripts.Events.User;
+using Assets._Scripts.Services.StartUp;
+using Assets._Scripts.Utils;
+using Assets._Scripts.UI.Cards;
+using Assets._Scripts.UI.PopUp;
+using static Game.Tests.GameFixture;
+
+namespace Game.Tests;
+
+[Collection("game")]
+public class CardTests
+{
+    static PlayCard own(int id, int amount, int level)
+    {
+        var player = GameScene.service<PlayerService>().Player;
+        player.Cards[id] = new PlayerCard(id, amount, level);
+        GameScene.service<CardService>().rematchCardsFomPlayer();
+        return GameScene.service<CardService>().getCardByID(id);
+    }
+
+    static List<PlayCard> deck() =>
+        UnityEngine.Object.FindObjectsOfType<DeckCardView>().Select(v => v.card).ToList();
+
+    [Fact]
+    public void deck_shows_every_card_found_ones_first_in_each_sort()
+    {
+        boot();
+        var cards = GameScene.service<CardService>().Cards.Values;
+        own(cards.Last().Id, 1, 1);
+        GameScene.publish(new UpdateDeckCards());
+        Assert.Equal(cards.Count, deck().Count);
+        Assert.Equal(cards.Last(), deck()[0]);
+        Assert.True(deck().Skip(1).Select(c => c.Arena).SequenceEqual(deck().Skip(1).Select(c => c.Arena).Order()));
+
+        GameScene.publish(new SortDeck(DECK_SORT_TYPE.ELIXIR));
+        Assert.True(deck().Skip(1).Select(c => c.Elixir).SequenceEqual(deck().Skip(1).Select(c => c.Elixir).Order()));
+        GameScene.publish(new SortDeck(DECK_SORT_TYPE.RARITY));
+        Assert.True(deck().Skip(1).Select(c => c.Rarity).SequenceEqual(deck().Skip(1).Select(c => c.Rarity).Order()));
+        Assert.Equal(cards.Last(), deck()[0]);
+    }
+
+    [Fact]
+    public void clicking_a_deck_card_shows_its_info_with_attributes()
+    {
+        boot();
+        var card = own(1, 1, 1);
+        GameScene.publish(new UpdateDeckCards());
+        UnityEngine.Object.FindObjectsOfType<DeckCardView>().First(v => v.card == card).startAction();
+        var popup = GameScene.view<CardInfoPopUp>();
+        Assert.True(popup.isShowed);
+        Assert.Equal(card.getName(), popup.cardname.text);
+        var shown = popup.attributeviews.Where(v => v.gameObject.activeSelf).ToList();
+        Assert.Equal(card.Attributes.Count(a => a.isVisible), shown.Count);
+        Assert.Equal(card.Attributes[0].getValueAsString(), shown[0].attributevalue.text);
+        GameScene.publish(new HidePopUpCardInfo());
+        Assert.False(popup.isShowed);
+    }
+
+    [Fact]
+    public void upgrade_takes_cards_and_gold_gives_xp_and_shows_the_changes()
+    {
+        var player = boot().Player;
+        var card = own(1, 5, 1);
+        player.Gold = 100;
+        player.Xp = LevelCalculator.getExpForLevelUp(1) - 1;
+        GameScene.publish(new ShowPopUpCardInfo(card));
+        GameScene.view<CardInfoPopUp>().upgradebutton.startAction();
+
+        Assert.Equal(2, (int)card.Pcard.Level);
+        Assert.Equal(3, card.Pcard.Amount);
+        Assert.Equal(95, player.Gold);
+        Assert.Equal(2, player.Level);
+        Assert.Equal(card.GainedExpForUpgrade[1] - 1, player.Xp);
+        var view = GameScene.service<UpgradeCardController>();
+        Assert.True(view.upgradepanel.activeSelf);
+        GameScene.run(3);
+        var items = UnityEngine.Object.FindObjectsOfType<CardAttributeItemView>().Where(v => v.transform.parent == view.attributeitem.transform.parent).ToList();
+        Assert.Equal(2, items.Count);
+        Assert.Contains("+", items[0].attributevalue.text);
+        Assert.True(published<PlayShowAttributeItemSound>());
+    }
+
+    [Fact]
+    public void upgrade_without_gold_or_cards_or_at_max_level_changes_nothing()
+    {
+        var player = boot().Player;
+        var card = own(1, 5, 1);
+        player.Gold = 4;
+        GameScene.publish(new SetupUpgradeCard(card));
+        Assert.Equal(INFO_MESSAGE_TYPE.NOT_ENOUGH_GOLD, last<ShowInfoMessage>().message);
+        Assert.Equal((1, 5, 4L), ((int)card.Pcard.Level, card.Pcard.Amount, player.Gold));
+        Assert.False(GameScene.service<UpgradeCardController>().upgradepanel.activeSelf);
+
+        player.Gold = 1000000;
+        var few = own(2, 1, 1);
+        var max = own(3, 5000, card.MaxLevel);
+        GameScene.publish(new UpgradeCard(few));
+        GameScene.publish(new UpgradeCard(max));
+        Assert.Equal((1, 1), ((int)few.Pcard.Level, few.Pcard.Amount));
+        Assert.Equal((card.MaxLevel, 5000), ((int)max.Pcard.Level, max.Pcard.Amount));
+        Assert.Equal(1000000, player.Gold);
+    }
+
+    [Fact]
+    public void selling_maxed_cards_gives_gold_for_what_they_hold()
+    {
+        var player = boot().Player;
+        GameScene.publish(new SellMaxedCards());
+        Assert.Equal(INFO_MESSAGE_TYPE.HAVENOMAXCARD, last<ShowInfoMessage>().message);
+
+        var common = own(1, 7, 13);
+        var rare = own(7, 2, 11);
+        var notmax = own(2, 7, 12);
+        player.Gold = 0;
+        GameScene.publish(new SellMaxedCards());
+        Assert.Equal((0, 0, 7), (common.Pcard.Amount, rare.Pcard.Amount, notmax.Pcard.Amount));
+        Assert.Equal(7 * 2 + 2 * 10, player.Gold);
+        Assert.Equal(VALUE_TYPE.GOLD, last<PlayGetValueSound>().type);
+    }
+
+    [Fact]
+    public void selling_one_maxed_card_from_its_info()
+    {
+        var player = boot().Player;
+        var card = own(1, 7, 13);
+        var other = own(2, 7, 13);
+        player.Gold = 0;
+        GameScene.publish(new ShowPopUpCardInfo(card));
+        var popup = GameScene.view<CardInfoPopUp>();
+        Assert.True(popup.sellbutton.gameObject.activeSelf);
+        popup.sellbutton.startAction();
+        Assert.Equal(0, card.Pcard.Amount);
+        Assert.Equal(7, other.Pcard.Amount);
+        Assert.Equal(7 * 2, player.Gold);
+        Assert.True(popup.isShowed);
+    }
+}

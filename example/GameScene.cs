@@ -144,11 +144,7 @@ public static class GameScene
     static object reference(Component owner, string name, Type type, int depth)
     {
         if (panels.TryGetValue(name, out var panel))
-        {
-            var go = child(owner, name);
-            go.SetActive(false);
-            return add(go, GameScene.type(panel));
-        }
+            return add(child(owner, name), GameScene.type(panel));
         if (type == typeof(GameObject) && (fieldprefabs.TryGetValue(owner.name + "." + name, out var parts) || fieldprefabs.TryGetValue(owner.GetType().Name + "." + name, out parts)))
         {
             bool was = asset;

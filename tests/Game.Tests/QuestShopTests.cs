@@ -33,7 +33,7 @@ public class QuestShopTests
         Assert.True(published<QuestIsReady>());
         GameScene.publish(new ShowPopUpQuestPanel());
         var panel = GameScene.view<QuestPopUp>();
-        Assert.True(panel.gameObject.activeSelf);
+        Assert.True(panel.isShowed);
         Assert.Equal("100/100", panel.questviews[0].slider.valuetext.text);
         Assert.True(panel.questviews[0].rewardbutton.gameObject.activeSelf);
         long xp = player.Xp;

@@ -101,8 +101,8 @@ public class CardTests
         player.Gold = 1000000;
         var few = own(2, 1, 1);
         var max = own(3, 5000, card.MaxLevel);
-        GameScene.publish(new UpgradeCard(few));
-        GameScene.publish(new UpgradeCard(max));
+        GameScene.publish(new SetupUpgradeCard(few));
+        GameScene.publish(new SetupUpgradeCard(max));
         Assert.Equal((1, 1), ((int)few.Pcard.Level, few.Pcard.Amount));
         Assert.Equal((card.MaxLevel, 5000), ((int)max.Pcard.Level, max.Pcard.Amount));
         Assert.Equal(1000000, player.Gold);

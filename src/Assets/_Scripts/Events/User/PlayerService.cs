@@ -473,11 +473,8 @@ namespace Assets._Scripts.Events.User
 
         public void upgradeCard(PlayCard card)
         {
-            if (!card.canUpgrade() || !byOrRequestCanByItem(new Cost(VALUE_TYPE.GOLD, card.getReqiredGoldForUpgrade()), true))
-            {
-                return;
-            }
             card.Pcard.Amount -= card.getReqiredCardsForUpgrade();
+            removeValue(VALUE_TYPE.GOLD, card.getReqiredGoldForUpgrade());
             getValue(VALUE_TYPE.XP, card.GainedExpForUpgrade[card.Pcard.Level], true);
             card.Pcard.Level += 1;
         }

@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets._Scripts.Entities.Cards;
 using Assets._Scripts.Entities.Cards.Attributes;
+using Assets._Scripts.Entities.Enums;
+using Assets._Scripts.Entities.Values;
 using Assets._Scripts.Events.Cards;
+using Assets._Scripts.Events.InfoMessage;
 using Assets._Scripts.Events.UpgradeView;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.UI.PopUp;
@@ -41,12 +44,15 @@ namespace Assets._Scripts.UI.Cards
 
         private void upgrade(PlayCard card)
         {
-            long amount = card.getCurentCardAmount();
-            Publish(new UpgradeCard(card));
-            if (card.getCurentCardAmount() == amount)
+            if (!card.canUpgrade() || !pservice.byOrRequestCanByItem(new Cost(VALUE_TYPE.GOLD, card.getReqiredGoldForUpgrade()), false))
             {
+                if (card.canUpgrade())
+                {
+                    Publish(new ShowInfoMessage(INFO_MESSAGE_TYPE.NOT_ENOUGH_GOLD));
+                }
                 return;
             }
+            Publish(new UpgradeCard(card));
             Publish(new UpdateDeckCards());
 
             upgradepanel.SetActive(true);

@@ -1,4 +1,4 @@
-// Stand-in for EnhancedUI's EnhancedScroller: asks its delegate for every cell on ReloadData and keeps them active (no virtualization).
+// Stand-in for EnhancedUI's EnhancedScroller: asks its delegate for every cell on ReloadData and keeps them active (no virtualization), recycling the cells of the last reload.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -19,6 +19,7 @@ namespace EnhancedUI.EnhancedScroller
         public float ScrollPosition;
 
         private readonly List<EnhancedScrollerCellView> _activeCellViews = new List<EnhancedScrollerCellView>();
+        private readonly List<EnhancedScrollerCellView> _recycledCellViews = new List<EnhancedScrollerCellView>();
         private readonly List<float> _cellViewSizes = new List<float>();
 
         public List<EnhancedScrollerCellView> ActiveCellViews { get { return _activeCellViews; } }
@@ -42,7 +43,8 @@ namespace EnhancedUI.EnhancedScroller
             foreach (var cellView in _activeCellViews)
             {
                 cellView.active = false;
-                Destroy(cellView.gameObject);
+                cellView.gameObject.SetActive(false);
+                _recycledCellViews.Add(cellView);
             }
             _activeCellViews.Clear();
             _cellViewSizes.Clear();
@@ -66,6 +68,13 @@ namespace EnhancedUI.EnhancedScroller
 
         public EnhancedScrollerCellView GetCellView(EnhancedScrollerCellView cellPrefab)
         {
+            var recycled = _recycledCellViews.Find(c => c.cellIdentifier == cellPrefab.cellIdentifier);
+            if (recycled != null)
+            {
+                _recycledCellViews.Remove(recycled);
+                recycled.gameObject.SetActive(true);
+                return recycled;
+            }
             var go = Instantiate(cellPrefab.gameObject, transform);
             go.SetActive(true);
             return go.GetComponent<EnhancedScrollerCellView>();

@@ -2,6 +2,7 @@ using Assets._Scripts.Entities.Arena;
 using Assets._Scripts.Entities.Cards;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Events.InfoMessage;
+using Assets._Scripts.Events.PanelController;
 using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.Prestige;
 using Assets._Scripts.Events.Sound;
@@ -119,5 +120,8 @@ public class ArenaTests
         Assert.Same(player, last<SetupGoPrestigeView>().player);
         Assert.Equal(0, pservice.getPlayerArena().getArenaId());
         Assert.Equal("Arena0(Clone)", shownArena());
+        GameScene.publish(new ShowArenaOverview());
+        var items = GameScene.service<ArenaOverViewController>().scroller.ActiveCellViews.Cast<ArenaOverviewItem>();
+        Assert.All(items, i => Assert.Contains(i.arenaPrefabParent.Cast<Transform>(), t => t.gameObject.activeInHierarchy));
     }
 }

@@ -165,6 +165,7 @@ public class FriendMessageTests
         GameScene.publish(new ShowAddFriendsPanel(string.Empty));
         GameScene.view<AddFriendsPopUp>().invitebutton.startAction();
         Assert.EndsWith("#" + me, NativeShare.shared.Single().Key);
+        Assert.Null(NativeShare.shared.Single().Value);
     }
 
     [Fact]

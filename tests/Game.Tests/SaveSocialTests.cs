@@ -220,14 +220,6 @@ public class SaveSocialTests
     }
 
     [Fact]
-    public void invite_text_is_shared_without_a_screenshot()
-    {
-        boot();
-        GameScene.publish(new ShareTextInviteFriend("join me #7"));
-        Assert.Equal(new KeyValuePair<string, string>("join me #7", null), NativeShare.shared.Single());
-    }
-
-    [Fact]
     public void social_button_opens_its_page()
     {
         boot();

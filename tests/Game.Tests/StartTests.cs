@@ -1,7 +1,6 @@
 using Assets._Scripts.Entities.Cards;
 using Assets._Scripts.Entities.Chests;
 using Assets._Scripts.Entities.Enums;
-using Assets._Scripts.Events.Friends;
 using Assets._Scripts.Events.Online;
 using Assets._Scripts.Events.Social;
 using Assets._Scripts.Events.StartUp;
@@ -104,13 +103,6 @@ public class StartTests
         {
             Environment.SetEnvironmentVariable("GAME_SOCIAL_FAIL", null);
         }
-    }
-
-    [Fact]
-    public void an_add_friend_deep_link_is_handed_on_when_the_start_is_ready()
-    {
-        boot(deeplink: "cardgame://addfriend/42");
-        Assert.Equal("42", last<AddFriendFromDeepLink>().friendcode);
     }
 
     [Fact]

@@ -1,6 +1,6 @@
 // The start: builds in code what the game's Unity scene holds and steps the frame loop (Unity's part).
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Assets._Scripts.Events.Installer;
@@ -14,15 +14,14 @@ public static class GameScene
 {
     static readonly Assembly game = typeof(GameInstaller).Assembly;
 
-    // Builds the scene (kernel, installer, one GameObject per scene service with the views its fields reference)
-    // and steps the frame loop until the kernel has loaded. A deep link the platform opened the app with may be given.
+    // Print the events and the log to the console.
     public static bool log = true;
 
     // The views placed in the scene itself (not services, not prefabs), by class name.
     static readonly string[] views = { "ShareOpenChest", "ShareOnNewsMenu", "SocialButton", "ValueNotification", "PlayerValuesView", "CanvasScaleActiver", "ArenaField", "ChestField" };
 
     // The scene's own panel a field declared as a base class references (a panel slot holds its popup), by field name.
-    static readonly System.Collections.Generic.Dictionary<string, string> panels = new()
+    static readonly Dictionary<string, string> panels = new()
     {
         ["panel_quest"] = "QuestPopUp", ["panel_cinema"] = "CinemaPopUp",
         ["panel_card_info"] = "CardInfoPopUp", ["panel_fortune_preview"] = "FortunePreviewPopUp", ["panel_setting"] = "SettingPopUp",
@@ -37,17 +36,17 @@ public static class GameScene
     };
 
     // The prefab a GameObject field references (a service instantiates from it), by class and field: its components.
-    static readonly System.Collections.Generic.Dictionary<string, string[]> fieldprefabs = new()
+    static readonly Dictionary<string, string[]> fieldprefabs = new()
     {
         ["InfoMessageService.prefab"] = new[] { "InfoMessageView" }, ["FortunePreviewPopUp.prefab"] = new[] { "YouGotCardView" },
         ["YouGotField.prefab"] = new[] { "YouGotCardView" }, ["strikefield.prefab"] = new[] { "StrikeYouGotCardView" },
     };
 
     // The components a view takes from its own GameObject (GetComponent), by class.
-    static readonly System.Collections.Generic.Dictionary<string, string> companions = new() { ["SliderIcon"] = "Animator" };
+    static readonly Dictionary<string, string> companions = new() { ["SliderIcon"] = "Animator" };
 
     // How many items an array of scene objects holds, by class and field.
-    static readonly System.Collections.Generic.Dictionary<string, int> counts = new()
+    static readonly Dictionary<string, int> counts = new()
     {
         ["QuestPopUp.questviews"] = Assets._Scripts.Utils.StaticValues.maxQuestAvailable,
         ["CinemaPopUp.questviews"] = Assets._Scripts.Utils.StaticValues.maxCinemaQuestAvailable,
@@ -55,6 +54,8 @@ public static class GameScene
         ["SeasonIconView.icons"] = 9, ["ChestField.items"] = 4, ["YouGotField.contentlist"] = 4, ["PrestigeIconView.icons"] = Assets._Scripts.Utils.StaticValues.maxPrestige,
     };
 
+    // Builds the scene (kernel, installer, one GameObject per scene service with the views its fields reference)
+    // and steps the frame loop until the kernel has loaded. A deep link the platform opened the app with may be given.
     public static void boot(string deeplink = null, Action<object> listener = null)
     {
         FrameLoop.reset();
@@ -128,7 +129,7 @@ public static class GameScene
             if (f.GetValue(c) is Object o && o != null || f.IsInitOnly) continue;
             var value = reference(c, f.Name, f.FieldType, depth);
             if (value == null && f.GetValue(c) == null && (typeof(UnityEngine.Events.UnityEventBase).IsAssignableFrom(f.FieldType)
-                    || f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>)))
+                    || f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)))
                 value = Activator.CreateInstance(f.FieldType);
             if (value != null) f.SetValue(c, value);
             else if (f.FieldType.IsArray && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()) && f.GetValue(c) == null)

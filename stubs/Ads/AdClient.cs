@@ -1,4 +1,4 @@
-// Stand-in for the ad SDK: a requested video is shown and finishes, reporting success; interstitials are recorded.
+// Stand-in for the ad SDK: a requested video is shown and finishes, reporting success; interstitials are logged.
 using System;
 using UnityEngine;
 
@@ -8,9 +8,6 @@ namespace AdsSdk
     {
         private static bool videoAvailable = true;
         private static Action<bool> availabilityListener;
-
-        public static int VideosShown { get; private set; }
-        public static int InterstitialsShown { get; private set; }
 
         public static bool VideoAvailable
         {
@@ -35,14 +32,12 @@ namespace AdsSdk
                 finished(false);
                 return;
             }
-            VideosShown++;
             Debug.Log("[Ads] video shown: " + placement);
             finished(true);
         }
 
         public static void ShowInterstitial()
         {
-            InterstitialsShown++;
             Debug.Log("[Ads] interstitial shown");
         }
     }

@@ -6,7 +6,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 {
     [Serializable]
     [JsonConverter(typeof(ObscuredJsonConverter))]
-    public struct ObscuredInt : IEquatable<ObscuredInt>, IObscured
+    public struct ObscuredInt : IObscured
     {
         private int value;
 
@@ -20,11 +20,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
         public static implicit operator ObscuredInt(int value) { return new ObscuredInt(value); }
         public static implicit operator int(ObscuredInt value) { return value.value; }
         public static ObscuredInt operator ++(ObscuredInt input) { return new ObscuredInt(input.value + 1); }
-        public static ObscuredInt operator --(ObscuredInt input) { return new ObscuredInt(input.value - 1); }
-
-        public bool Equals(ObscuredInt other) { return value == other.value; }
-        public override bool Equals(object obj) { return obj is ObscuredInt other && Equals(other); }
-        public override int GetHashCode() { return value.GetHashCode(); }
         public override string ToString() { return value.ToString(); }
     }
 }

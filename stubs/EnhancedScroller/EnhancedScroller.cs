@@ -1,4 +1,4 @@
-// Stand-in for EnhancedUI's EnhancedScroller: asks its delegate for every cell on ReloadData and keeps them active (no virtualization), recycling the cells of the last reload.
+// Stand-in for EnhancedUI's EnhancedScroller: asks its delegate for every cell on ReloadData and keeps them active (no virtualization), recycling the cells of the last reload (each scroller has one cell prefab).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -24,31 +24,19 @@ namespace EnhancedUI.EnhancedScroller
 
         public List<EnhancedScrollerCellView> ActiveCellViews { get { return _activeCellViews; } }
 
-        private float ScrollSize
-        {
-            get
-            {
-                float size = 0;
-                foreach (var s in _cellViewSizes) size += s;
-                return size;
-            }
-        }
-
         public void Setup()
         {
         }
 
-        public void ReloadData(float scrollPositionFactor = 0)
+        public void ReloadData()
         {
             foreach (var cellView in _activeCellViews)
             {
-                cellView.active = false;
                 cellView.gameObject.SetActive(false);
                 _recycledCellViews.Add(cellView);
             }
             _activeCellViews.Clear();
             _cellViewSizes.Clear();
-            if (Delegate == null) return;
 
             int count = Delegate.GetNumberOfCells(this);
             for (int i = 0; i < count; i++)
@@ -57,21 +45,16 @@ namespace EnhancedUI.EnhancedScroller
             }
             for (int i = 0; i < count; i++)
             {
-                var cellView = Delegate.GetCellView(this, i, i);
-                cellView.dataIndex = i;
-                cellView.cellIndex = i;
-                cellView.active = true;
-                _activeCellViews.Add(cellView);
+                _activeCellViews.Add(Delegate.GetCellView(this, i, i));
             }
-            ScrollPosition = scrollPositionFactor * ScrollSize;
         }
 
         public EnhancedScrollerCellView GetCellView(EnhancedScrollerCellView cellPrefab)
         {
-            var recycled = _recycledCellViews.Find(c => c.cellIdentifier == cellPrefab.cellIdentifier);
-            if (recycled != null)
+            if (_recycledCellViews.Count > 0)
             {
-                _recycledCellViews.Remove(recycled);
+                var recycled = _recycledCellViews[0];
+                _recycledCellViews.RemoveAt(0);
                 recycled.gameObject.SetActive(true);
                 return recycled;
             }

@@ -1,4 +1,4 @@
-// Stand-in for the OneSignal push SDK: after EndInit the device subscribes on the next frame with a generated user id and token.
+// Stand-in for the OneSignal push SDK: after EndInit the device subscribes on the next frame with a generated user id; a received notification can be simulated.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -16,25 +16,21 @@ public class OSNotification
 
 public class OSNotificationOpenedResult
 {
-    public OSNotification notification;
 }
 
 public class OSSubscriptionState
 {
-    public bool subscribed;
     public string userId;
-    public string pushToken;
 }
 
 public class OSSubscriptionStateChanges
 {
     public OSSubscriptionState to;
-    public OSSubscriptionState from;
 }
 
 public class OneSignal
 {
-    public enum OSInFocusDisplayOption { None, InAppAlert, Notification }
+    public enum OSInFocusDisplayOption { None }
 
     public delegate void NotificationReceived(OSNotification notification);
     public delegate void NotificationOpened(OSNotificationOpenedResult result);
@@ -42,9 +38,6 @@ public class OneSignal
 
     public static event SubscriptionObservable subscriptionObserver;
 
-    public static bool vibrate = true;
-    public static bool sound = true;
-    public static OSInFocusDisplayOption inFocusDisplayType = OSInFocusDisplayOption.InAppAlert;
     public static OSSubscriptionState subscriptionState = new OSSubscriptionState();
 
     private static UnityBuilder builder;
@@ -57,10 +50,7 @@ public class OneSignal
 
     public class UnityBuilder
     {
-        public string appID;
         public NotificationReceived notificationReceivedDelegate;
-        public NotificationOpened notificationOpenedDelegate;
-        public Dictionary<string, bool> iOSSettings;
 
         public UnityBuilder HandleNotificationReceived(NotificationReceived inNotificationReceivedDelegate)
         {
@@ -70,55 +60,44 @@ public class OneSignal
 
         public UnityBuilder HandleNotificationOpened(NotificationOpened inNotificationOpenedDelegate)
         {
-            notificationOpenedDelegate = inNotificationOpenedDelegate;
             return this;
         }
 
         public UnityBuilder InFocusDisplaying(OSInFocusDisplayOption display)
         {
-            inFocusDisplayType = display;
             return this;
         }
 
         public UnityBuilder Settings(Dictionary<string, bool> settings)
         {
-            iOSSettings = settings;
             return this;
         }
 
         public void EndInit()
         {
             builder = this;
-            var to = new OSSubscriptionState { subscribed = true, userId = Guid.NewGuid().ToString(), pushToken = Guid.NewGuid().ToString("N") };
-            pendingChanges = new OSSubscriptionStateChanges { from = subscriptionState, to = to };
-            subscriptionState = to;
+            subscriptionState = new OSSubscriptionState { userId = Guid.NewGuid().ToString() };
+            pendingChanges = new OSSubscriptionStateChanges { to = subscriptionState };
             new GameObject("OneSignalRuntimeObject").AddComponent<OneSignalRuntime>();
         }
     }
 
     public static UnityBuilder StartInit(string appID)
     {
-        return new UnityBuilder { appID = appID };
+        return new UnityBuilder();
     }
 
     public static void EnableVibrate(bool enable)
     {
-        vibrate = enable;
     }
 
     public static void EnableSound(bool enable)
     {
-        sound = enable;
     }
 
     public static void simulateNotificationReceived(OSNotification notification)
     {
         builder?.notificationReceivedDelegate?.Invoke(notification);
-    }
-
-    public static void simulateNotificationOpened(OSNotification notification)
-    {
-        builder?.notificationOpenedDelegate?.Invoke(new OSNotificationOpenedResult { notification = notification });
     }
 
     internal static void deliverSubscriptionChange()

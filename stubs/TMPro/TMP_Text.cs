@@ -9,8 +9,6 @@ namespace TMPro
         public string text = "";
     }
 
-    public class TextMeshProUGUI : TMP_Text { }
-
     public class TMP_InputField : MonoBehaviour
     {
         public string text = "";

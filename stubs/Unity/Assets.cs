@@ -43,17 +43,14 @@ namespace UnityEngine
 
     public class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
         public static ScriptableObject CreateInstance(Type type) { return (ScriptableObject)Activator.CreateInstance(type, true); }
     }
 
     public class TextAsset : Object
     {
         readonly byte[] data;
-        public TextAsset(string text) { data = System.Text.Encoding.UTF8.GetBytes(text); }
         internal TextAsset(byte[] bytes) { data = bytes; }
         public string text { get { return System.Text.Encoding.UTF8.GetString(data); } }
-        public byte[] bytes { get { return data; } }
     }
 
     public class AudioClip : Object { }
@@ -61,26 +58,18 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public List<string> played = new List<string>();
-        public AudioClip clip;
-        public bool mute, loop;
-        public float volume = 1;
-        public bool isPlaying { get; private set; }
 
-        void Record(AudioClip c)
+        public void PlayOneShot(AudioClip c)
         {
-            var n = c == null ? "null" : c.name;
-            played.Add(n);
-            Console.WriteLine("[sound] " + n + (mute ? " (muted)" : ""));
+            played.Add(c.name);
+            Console.WriteLine("[sound] " + c.name);
         }
-        public void PlayOneShot(AudioClip c) { Record(c); }
-        public void Play() { Record(clip); isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        public void Stop() { }
     }
 
     public class Animator : Behaviour
     {
         static readonly Dictionary<int, string> hashes = new Dictionary<int, string>();
-        public string currentState;
         public List<string> playedStates = new List<string>();
         public Dictionary<string, bool> bools = new Dictionary<string, bool>();
 
@@ -90,7 +79,7 @@ namespace UnityEngine
             hashes[h] = name;
             return h;
         }
-        public void Play(string stateName) { currentState = stateName; playedStates.Add(stateName); }
+        public void Play(string stateName) { playedStates.Add(stateName); }
         public void Play(int stateNameHash) { Play(hashes.TryGetValue(stateNameHash, out var n) ? n : stateNameHash.ToString()); }
         public void Play(int stateNameHash, int layer, float normalizedTime) { Play(stateNameHash); }
         public void SetBool(string name, bool value) { bools[name] = value; }

@@ -1,9 +1,7 @@
 // Stand-in for UnityEngine.EventSystems: pointer handler interfaces and event data.
 namespace UnityEngine.EventSystems
 {
-    public class BaseEventData { }
-
-    public class PointerEventData : BaseEventData { }
+    public class PointerEventData { }
 
     public interface IPointerClickHandler { void OnPointerClick(PointerEventData eventData); }
     public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }

@@ -10,32 +10,22 @@ namespace UnityEngine
     {
         public static event Action onFrame;
         internal static List<Coroutine> coroutines = new List<Coroutine>();
-        internal static bool inStep;
 
         public static void step(float seconds)
         {
-            inStep = true;
-            try
-            {
-                Time.deltaTime = seconds * Time.timeScale;
-                Time.unscaledDeltaTime = seconds;
-                Time.time += Time.deltaTime;
-                Time.unscaledTime += seconds;
-                Time.realtimeSinceStartup += seconds;
-                Time.frameCount++;
-                var live = GameObject.all.ToArray().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
-                foreach (var mb in live)
-                    if (!mb.started && mb.isActiveAndEnabled && !mb.destroyed) { mb.started = true; Lifecycle.Call(mb, "Start"); }
-                foreach (var mb in live)
-                    if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Lifecycle.Call(mb, "Update");
-                foreach (var c in coroutines.ToArray()) if (c.Ready(false)) c.Advance();
-                if (onFrame != null)
-                    foreach (Action a in onFrame.GetInvocationList())
-                        try { a(); } catch (Exception e) { Debug.LogException(e); }
-                foreach (var c in coroutines.ToArray()) if (c.Ready(true)) c.Advance();
-                Input.keysDown.Clear();
-            }
-            finally { inStep = false; }
+            Time.deltaTime = seconds;
+            Time.time += seconds;
+            Time.frameCount++;
+            var live = GameObject.all.ToArray().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
+            foreach (var mb in live)
+                if (!mb.started && mb.isActiveAndEnabled && !mb.destroyed) { mb.started = true; Lifecycle.Call(mb, "Start"); }
+            foreach (var mb in live)
+                if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Lifecycle.Call(mb, "Update");
+            foreach (var c in coroutines.ToArray()) if (c.Ready()) c.Advance();
+            if (onFrame != null)
+                foreach (Action a in onFrame.GetInvocationList())
+                    try { a(); } catch (Exception e) { Debug.LogException(e); }
+            Input.keysDown.Clear();
         }
 
         public static void reset()
@@ -44,8 +34,7 @@ namespace UnityEngine
             GameObject.all.Clear();
             coroutines.Clear();
             onFrame = null;
-            Time.time = Time.deltaTime = Time.unscaledTime = Time.unscaledDeltaTime = Time.realtimeSinceStartup = 0;
-            Time.timeScale = 1;
+            Time.time = Time.deltaTime = 0;
             Time.frameCount = 0;
             resetHooks?.Invoke();
         }
@@ -64,8 +53,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time, deltaTime, unscaledTime, unscaledDeltaTime, realtimeSinceStartup;
-        public static float timeScale = 1;
+        public static float time, deltaTime;
         public static int frameCount;
     }
 
@@ -77,8 +65,6 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
     public class AsyncOperation : YieldInstruction
     {
         public virtual bool isDone { get; internal set; }
@@ -89,7 +75,6 @@ namespace UnityEngine
 
     public sealed class Coroutine : YieldInstruction
     {
-        internal readonly IEnumerator root;
         readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         readonly MonoBehaviour owner;
         object waitingOn;
@@ -97,7 +82,7 @@ namespace UnityEngine
         int waitFrame;
         internal bool done;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; root = routine; stack.Push(routine); }
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
 
         internal void Stop()
         {
@@ -106,11 +91,9 @@ namespace UnityEngine
             FrameLoop.coroutines.Remove(this);
         }
 
-        internal bool Ready(bool endOfFrame)
+        internal bool Ready()
         {
-            if (done) return false;
-            if (waitingOn is WaitForEndOfFrame) return endOfFrame && Time.frameCount > waitFrame;
-            if (endOfFrame || Time.frameCount <= waitFrame) return false;
+            if (done || Time.frameCount <= waitFrame) return false;
             switch (waitingOn)
             {
                 case WaitForSeconds w: return Time.time >= waitStart + w.seconds;
@@ -138,7 +121,7 @@ namespace UnityEngine
                 if (y is IEnumerator e2) { stack.Push(e2); continue; }
                 waitingOn = y;
                 waitStart = Time.time;
-                waitFrame = y is WaitForEndOfFrame && FrameLoop.inStep ? Time.frameCount - 1 : Time.frameCount;
+                waitFrame = Time.frameCount;
                 return;
             }
         }

@@ -28,7 +28,6 @@ namespace UnityEngine.Networking
     {
         internal Task task;
         public override bool isDone { get { return task.IsCompleted; } }
-        public override float progress { get { return task.IsCompleted ? 1 : 0; } }
     }
 
     public class UnityWebRequest
@@ -40,8 +39,6 @@ namespace UnityEngine.Networking
         public string method = "GET";
         public UploadHandler uploadHandler;
         public DownloadHandler downloadHandler;
-        public long responseCode { get; private set; }
-        public string error { get; private set; }
         public bool isDone { get { return task != null && task.IsCompleted; } }
 
         public UnityWebRequest(string url) { this.url = url; }
@@ -62,16 +59,12 @@ namespace UnityEngine.Networking
                 if (uploadHandler != null)
                 {
                     msg.Content = new ByteArrayContent(uploadHandler.payload);
-                    if (headers.TryGetValue("Content-Type", out var ct)) msg.Content.Headers.TryAddWithoutValidation("Content-Type", ct);
+                    foreach (var h in headers) msg.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
                 }
-                foreach (var h in headers) if (h.Key != "Content-Type") msg.Headers.TryAddWithoutValidation(h.Key, h.Value);
                 var resp = await client.SendAsync(msg).ConfigureAwait(false);
-                responseCode = (long)resp.StatusCode;
-                var body = await resp.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
-                if (downloadHandler != null) downloadHandler.payload = body;
-                if (!resp.IsSuccessStatusCode) error = "HTTP/1.1 " + responseCode + " " + resp.ReasonPhrase;
+                downloadHandler.payload = await resp.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
             }
-            catch (Exception e) { error = e.Message; }
+            catch (HttpRequestException e) { Console.WriteLine("[web] " + url + ": " + e.Message); }
         }
     }
 }

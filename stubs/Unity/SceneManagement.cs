@@ -6,24 +6,20 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
     }
-
 
     public static class SceneManager
     {
-        static Scene active = new Scene { name = "Game", buildIndex = 0 };
+        static Scene active = new Scene { name = "Game" };
 
-        static SceneManager() { FrameLoop.resetHooks += () => { active = new Scene { name = "Game", buildIndex = 0 }; }; }
+        static SceneManager() { FrameLoop.resetHooks += () => { active = new Scene { name = "Game" }; }; }
 
         public static Scene GetActiveScene() { return active; }
-        public static void LoadScene(string sceneName) { Activate(new Scene { name = sceneName, buildIndex = -1 }); }
-        public static void LoadScene(int sceneBuildIndex) { Activate(new Scene { name = "Scene" + sceneBuildIndex, buildIndex = sceneBuildIndex }); }
 
-        static void Activate(Scene s)
+        public static void LoadScene(string sceneName)
         {
-            active = s;
-            Debug.Log("[scene] " + s.name + " loaded");
+            active = new Scene { name = sceneName };
+            Debug.Log("[scene] " + sceneName + " loaded");
         }
 
         public static AsyncOperation LoadSceneAsync(string sceneName)

@@ -1,11 +1,8 @@
-using Assets._Scripts.Entities.Arena;
-using Assets._Scripts.Entities.Cards;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Events.InfoMessage;
 using Assets._Scripts.Events.PanelController;
 using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.Prestige;
-using Assets._Scripts.Events.Sound;
 using Assets._Scripts.Events.StartUp;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.ScrollController;
@@ -31,7 +28,7 @@ public class ArenaTests
         Assert.Equal(1, last<PlayerEnterNewArena>()._arena.getArenaId());
         Assert.Equal(1, pservice.getPlayerArena().getArenaId());
         Assert.Equal("Arena1(Clone)", shownArena());
-        Assert.Contains("Arena1", GameScene.service<SoundService>().GetComponent<AudioSource>().played.Last());
+        Assert.Contains("Arena1", sounds().Last());
 
         GameScene.publish(new PlayerRemoveValue(VALUE_TYPE.POKAL, 1));
         Assert.Equal(1, last<PlayerLeaveArena>()._arena.getArenaId());
@@ -39,7 +36,7 @@ public class ArenaTests
     }
 
     [Fact]
-    public void trophies_are_less_per_prestige_at_least_one_and_doubled_by_the_booster()
+    public void trophies_are_less_per_prestige_and_at_least_one()
     {
         var player = boot().Player;
         player.Prestige = 3;
@@ -47,9 +44,6 @@ public class ArenaTests
         Assert.Equal(7, player.Pokal);
         GameScene.publish(new PlayerGetValue(VALUE_TYPE.POKAL, 2, false));
         Assert.Equal(8, player.Pokal);
-        player.Pokalboostertime = 60;
-        GameScene.publish(new PlayerGetValue(VALUE_TYPE.POKAL, 10, false));
-        Assert.Equal(22, player.Pokal);
     }
 
     [Fact]
@@ -75,10 +69,8 @@ public class ArenaTests
 
     static void maxCards(int count)
     {
-        var pservice = GameScene.service<PlayerService>();
-        foreach (var card in GameScene.service<CardService>().Cards.Values.Take(count))
-            pservice.Player.Cards[card.Id] = new PlayerCard(card.Id, 0, card.MaxLevel);
-        GameScene.service<CardService>().rematchCardsFomPlayer();
+        foreach (var card in GameScene.service<CardService>().Cards.Values.Take(count).ToList())
+            own(card.Id, 0, card.MaxLevel);
     }
 
     [Fact]

@@ -5,7 +5,6 @@ using Assets._Scripts.Events.InfoMessage;
 using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.Sound;
 using Assets._Scripts.Events.UpgradeView;
-using Assets._Scripts.Events.User;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.Utils;
 using Assets._Scripts.UI.Cards;
@@ -17,14 +16,6 @@ namespace Game.Tests;
 [Collection("game")]
 public class CardTests
 {
-    static PlayCard own(int id, int amount, int level)
-    {
-        var player = GameScene.service<PlayerService>().Player;
-        player.Cards[id] = new PlayerCard(id, amount, level);
-        GameScene.service<CardService>().rematchCardsFomPlayer();
-        return GameScene.service<CardService>().getCardByID(id);
-    }
-
     static List<PlayCard> deck() =>
         UnityEngine.Object.FindObjectsOfType<DeckCardView>().Select(v => v.card).ToList();
 

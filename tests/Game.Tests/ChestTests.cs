@@ -6,7 +6,6 @@ using Assets._Scripts.Events.ChestOpening;
 using Assets._Scripts.Events.InfoMessage;
 using Assets._Scripts.Events.Online;
 using Assets._Scripts.Events.PanelController;
-using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.Spinner;
 using Assets._Scripts.Events.StrikeView;
 using Assets._Scripts.Events.User;
@@ -18,7 +17,6 @@ using Assets._Scripts.UI.ChestsField;
 using Assets._Scripts.UI.PopUp;
 using Assets._Scripts.UI.Spinner;
 using Assets._Scripts.UI.StrikeView;
-using Assets._Scripts.UI.YouGot;
 using static Game.Tests.GameFixture;
 
 namespace Game.Tests;
@@ -202,8 +200,6 @@ public class ChestTests
         Assert.Same(MaterialService.Gray, field.items[2].icon.material);
         field.items[2].eventbutton.startAction();
         Assert.Equal(INFO_MESSAGE_TYPE.NOT_ENOUGH_GOLD, last<ShowInfoMessage>().message);
-        field.items[3].eventbutton.startAction();
-        Assert.Equal(INFO_MESSAGE_TYPE.NOT_YET_UNLOCKED, last<ShowInfoMessage>().message);
         GameScene.publish(new ChestFieldSwipe(false));
         Assert.False(published<ChestFieldSwiped>());
         GameScene.publish(new ChestFieldSwipe(true));

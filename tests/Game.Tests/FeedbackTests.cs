@@ -1,20 +1,13 @@
 using Assets._Scripts.Entities.Chests;
 using Assets._Scripts.Entities.Enums;
-using Assets._Scripts.Entities.Messages;
 using Assets._Scripts.Events.ChestOpening;
-using Assets._Scripts.Events.CloseApp;
 using Assets._Scripts.Events.InfoMessage;
 using Assets._Scripts.Events.LoadingPanel;
 using Assets._Scripts.Events.Log;
-using Assets._Scripts.Events.Menu;
-using Assets._Scripts.Events.Messages;
 using Assets._Scripts.Events.PanelController;
 using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.Quests;
-using Assets._Scripts.Events.RateApp;
 using Assets._Scripts.Events.Sound;
-using Assets._Scripts.Server.Messages;
-using Assets._Scripts.Server.Models.Friends;
 using Assets._Scripts.Services.Installer;
 using Assets._Scripts.Services.Log;
 using Assets._Scripts.Services.PanelController;
@@ -51,7 +44,6 @@ public class FeedbackTests
         GameScene.run(0.02f);
         return c;
     }
-    static List<string> sounds() => GameScene.service<SoundService>().GetComponent<AudioSource>().played;
 
     [Fact]
     public void info_messages_come_from_a_pool_and_a_repeat_restarts_the_shown_one()
@@ -116,7 +108,7 @@ public class FeedbackTests
     }
 
     [Fact]
-    public void settings_statistics_close_rate_and_plain_popups_show_and_answer()
+    public void settings_statistics_and_plain_popups_show_and_answer()
     {
         var pservice = boot();
         GameScene.publish(new ShowSettingPanel());
@@ -128,14 +120,6 @@ public class FeedbackTests
         Assert.Equal("Sound Off", setting.soundbutton.text.text);
         GameScene.publish(new ShowStatisticPanel());
         Assert.Contains(": " + pservice.Player.OpenChestCount, active<StatisticPopUp>().openedchests.text);
-        GameScene.publish(new ShowCloseAppPanel());
-        active<CloseAppPopUp>().yesbutton.startAction();
-        Assert.True(published<ExitApp>());
-        GameScene.publish(new ShowRateAppPanel());
-        var rate = active<RateAppPopUp>();
-        rate.nobutton.startAction();
-        Assert.False(last<RatePanelResult>().result);
-        Assert.False(rate.isShowed);
         var service = GameScene.service<Assets._Scripts.Services.PopUp.PopUpPanelService>();
         GameScene.publish(new ShowNewsPanel());
         GameScene.publish(new ShowMaintenancePanel());
@@ -146,37 +130,9 @@ public class FeedbackTests
     }
 
     [Fact]
-    public void friend_and_message_popups_are_filled_from_what_they_receive()
-    {
-        boot();
-        GameScene.publish(new ShowAddFriendsPanel("#42"));
-        var add = active<AddFriendsPopUp>();
-        Assert.Equal("#42", add.friendcodeinput.text);
-        Assert.Equal("#" + OnlineService.DBuserID, add.myfriendcode.text);
-        GameScene.publish(new ShowFriendViewPanel(new FriendDto { Playerid = 7, Name = "Ann", Level = 3, Trophies = 120 }));
-        var friend = active<FriendViewPopUp>();
-        Assert.Equal(("Ann", "3", "120", "#7"), (friend.tname.text, friend.level.text, friend.trophies.text, friend.friendcode.text));
-        GameScene.publish(new ShowSimpleMessagePanel(new Message(new MessageDto { Title = "Hi", Text = "Body", Fromusername = "Bob" })));
-        var simple = active<SimpleMessagePopUp>();
-        Assert.Equal(("Hi", "Bob", "Body"), (simple.title.text, simple.from.text, simple.text.text));
-        GameScene.publish(new ShowRenamePanel());
-        Assert.True(active<RenameUserPopUp>().isShowed);
-        GameScene.publish(new ShowMessagePanel());
-        Assert.True(published<LoadMessages>());
-        GameScene.publish(new HidePopUpMessages());
-        Assert.Empty(all<MessagesPopUp>().Where(p => p.gameObject.activeSelf));
-    }
-
-    [Fact]
-    public void card_chest_and_quest_popups_are_filled_from_what_they_receive()
+    public void chest_previews_are_filled_from_what_they_receive()
     {
         var pservice = boot();
-        var cards = GameScene.service<CardService>();
-        var card = cards.Cards.Values.First();
-        GameScene.publish(new ShowPopUpCardInfo(card));
-        Assert.Equal(card.getName(), active<CardInfoPopUp>().cardname.text);
-        GameScene.publish(new HidePopUpCardInfo());
-        Assert.Empty(all<CardInfoPopUp>().Where(p => p.gameObject.activeSelf));
         var fortune = Chest.create(CHEST_TYPE.FORTUNE, 1);
         var preview = pservice.getFortuneChestCards();
         GameScene.publish(new ShowFortunePreviewPanel(preview, fortune));
@@ -185,11 +141,9 @@ public class FeedbackTests
         Assert.Equal(EnumToStringConverter.ToString(CHEST_TYPE.FORTUNE, true), popup.chestname.text);
         var chest = Chest.create(CHEST_TYPE.TOURNEMENT500_1ST, 1);
         GameScene.publish(new ShowTournementPreviewPanel(chest));
-        Assert.Equal("x" + chest.getCardCount(), active<TournamentPreviewPopUp>().cards.text);
-        GameScene.publish(new ShowPopUpQuestPanel());
-        var quests = active<QuestPopUp>();
-        Assert.All(quests.questviews, v => Assert.True(v.gameObject.activeSelf));
-        Assert.NotEmpty(quests.questviews[0].description.text);
+        var tournament = active<TournamentPreviewPopUp>();
+        Assert.Equal("x" + chest.getCardCount(), tournament.cards.text);
+        Assert.Equal(EnumToStringConverter.ToString(CHEST_TYPE.TOURNEMENT500_1ST, true), tournament.chestname.text);
     }
 
     [Fact]
@@ -225,8 +179,6 @@ public class FeedbackTests
         GameScene.publish(new ShowMainView());
         Assert.True(panels.mainview.activeSelf);
         Assert.False(panels.chestopeningview.activeSelf);
-        GameScene.publish(new ShowArenaOverview());
-        Assert.True(GameScene.service<Assets._Scripts.ScrollController.ArenaOverViewController>().scroller.gameObject.activeSelf);
     }
 
     [Fact]

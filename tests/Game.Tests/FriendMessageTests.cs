@@ -12,7 +12,6 @@ using Assets._Scripts.UI.Friends;
 using Assets._Scripts.UI.Messages;
 using Assets._Scripts.UI.PopUp;
 using I2.Loc;
-using Newtonsoft.Json.Linq;
 using static Game.Tests.GameFixture;
 
 namespace Game.Tests;
@@ -20,14 +19,6 @@ namespace Game.Tests;
 [Collection("game")]
 public class FriendMessageTests
 {
-    static JToken call(string path, object entity = null)
-    {
-        using var http = new HttpClient();
-        var answer = entity == null ? http.GetStringAsync(Url + path).Result
-            : http.PostAsync(Url + path, new StringContent(JObject.FromObject(new { Entity = entity }).ToString())).Result.Content.ReadAsStringAsync().Result;
-        return JObject.Parse(answer)["Entity"];
-    }
-
     // Another player of the server, logged in from elsewhere; made my friend (who then sends me gifts) when asked.
     static long other(string name, bool friend = false, int gifts = 0)
     {
@@ -46,9 +37,7 @@ public class FriendMessageTests
 
     static PlayerService start(string deeplink = null)
     {
-        Environment.SetEnvironmentVariable("GAME_SOCIAL_USER", "P" + Guid.NewGuid().ToString("N")[..8]);
-        var player = boot(deeplink: deeplink);
-        Environment.SetEnvironmentVariable("GAME_SOCIAL_USER", null);
+        var player = bootNewUser(deeplink);
         all.Clear();
         uFrame.Kernel.EventAggregator.published += all.Add;
         GameScene.until(() => published<NewMessageCountChanged>());
@@ -126,13 +115,13 @@ public class FriendMessageTests
     public void friend_is_deleted_from_the_friend_view()
     {
         start();
-        other("Eve", true); other("Finn", true);
+        long eve = other("Eve", true); other("Finn", true);
         GameScene.publish(new ShowFriendsPanel());
         wait<FriendsLoadedSuccess>();
         friends().Single(c => c.tname.text == "Eve").selectbutton.startAction();
         var view = GameScene.view<FriendViewPopUp>();
         Assert.True(view.isShowed);
-        Assert.Equal("Eve", view.tname.text);
+        Assert.Equal(("Eve", "1", "0", "#" + eve), (view.tname.text, view.level.text, view.trophies.text, view.friendcode.text));
         view.deletebutton.startAction();
         Assert.Equal("Finn", friends().Single().tname.text);
         Assert.True(shown(INFO_MESSAGE_TYPE.DELETEFRIENDSUCCESS));
@@ -226,7 +215,7 @@ public class FriendMessageTests
         cell.openbutton.startAction();
         var popup = GameScene.view<SimpleMessagePopUp>();
         Assert.True(popup.isShowed);
-        Assert.Equal("Ned sent you 25 gold", popup.text.text);
+        Assert.Equal(("Gift", "Ned", "Ned sent you 25 gold"), (popup.title.text, popup.from.text, popup.text.text));
         Assert.False(cell.unreaded.activeSelf);
         Assert.Equal(0, last<NewMessageCountChanged>().count);
         Assert.True(GameScene.until(() => (int)call("v1/Messages/getnewmessagecount/" + me + "/0")["Count"] == 0));

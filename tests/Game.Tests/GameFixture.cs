@@ -1,8 +1,10 @@
 using System.Diagnostics;
 using System.Net.Sockets;
+using Assets._Scripts.Entities.Cards;
+using Assets._Scripts.Events.Sound;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.Services.StartUp;
-using uFrame.Kernel;
+using Newtonsoft.Json.Linq;
 using UnityEngine;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -41,6 +43,34 @@ public sealed class GameFixture : IDisposable
         GameScene.run(0.1f);
         return player;
     }
+
+    // A fresh game signed in as a user the server has not seen yet.
+    public static PlayerService bootNewUser(string deeplink = null)
+    {
+        Environment.SetEnvironmentVariable("GAME_SOCIAL_USER", "P" + Guid.NewGuid().ToString("N")[..8]);
+        try { return boot(deeplink: deeplink); }
+        finally { Environment.SetEnvironmentVariable("GAME_SOCIAL_USER", null); }
+    }
+
+    static readonly HttpClient http = new();
+
+    // A call to the server stand-in from elsewhere (another player's device): the answer's Entity.
+    public static JToken call(string path, object entity = null)
+    {
+        var answer = entity == null ? http.GetStringAsync(Url + path).Result
+            : http.PostAsync(Url + path, new StringContent(JObject.FromObject(new { Entity = entity }).ToString())).Result.Content.ReadAsStringAsync().Result;
+        return JObject.Parse(answer)["Entity"];
+    }
+
+    // The player owns the card with the amount and level.
+    public static PlayCard own(int id, int amount, int level)
+    {
+        GameScene.service<PlayerService>().Player.Cards[id] = new PlayerCard(id, amount, level);
+        GameScene.service<CardService>().rematchCardsFomPlayer();
+        return GameScene.service<CardService>().getCardByID(id);
+    }
+
+    public static List<string> sounds() => GameScene.service<SoundService>().GetComponent<AudioSource>().played;
 
     // The server stand-in as a process of its own (e.g. a second one with --maintenance).
     public static Process startServer(int port, string options = "")

@@ -10,7 +10,6 @@ using Assets._Scripts.Events.Quests;
 using Assets._Scripts.Events.Shop;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.UI.PopUp;
-using UnityEngine;
 using static Game.Tests.GameFixture;
 
 namespace Game.Tests;
@@ -34,6 +33,8 @@ public class QuestShopTests
         GameScene.publish(new ShowPopUpQuestPanel());
         var panel = GameScene.view<QuestPopUp>();
         Assert.True(panel.isShowed);
+        Assert.All(panel.questviews, v => Assert.True(v.gameObject.activeSelf));
+        Assert.NotEmpty(panel.questviews[0].description.text);
         Assert.Equal("100/100", panel.questviews[0].slider.valuetext.text);
         Assert.True(panel.questviews[0].rewardbutton.gameObject.activeSelf);
         long xp = player.Xp;
@@ -157,7 +158,7 @@ public class QuestShopTests
         Assert.Equal(55, player.Gems);
         Assert.Equal(gold + 1000, player.Gold);
         Assert.Equal(SHOP_ITEM_TYPE.GOLD_1000, last<ShopItemBuyed>().type);
-        Assert.Contains("get_gold", GameScene.service<Assets._Scripts.Events.Sound.SoundService>().GetComponent<AudioSource>().played);
+        Assert.Contains("get_gold", sounds());
     }
 
     [Fact]

@@ -1,5 +1,3 @@
-using System.Net.Http;
-using System.Text;
 using Analytics;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Events.Achievements;
@@ -8,11 +6,11 @@ using Assets._Scripts.Events.Messages;
 using Assets._Scripts.Events.Online;
 using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.PushNotification;
+using Assets._Scripts.Events.RateApp;
 using Assets._Scripts.Events.SaveGame;
 using Assets._Scripts.Events.Social;
 using Assets._Scripts.Events.Sound;
 using Assets._Scripts.Events.User;
-using Assets._Scripts.Events.Utils;
 using Assets._Scripts.Server.Events;
 using Assets._Scripts.Services.Networking.Settings;
 using Assets._Scripts.Services.StartUp;
@@ -21,8 +19,6 @@ using Assets._Scripts.UI.PopUp;
 using Assets._Scripts.Utils;
 using Assets._Scripts.Utils.ButtonTypes;
 using I2.Loc;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using uFrame.Kernel;
 using UnityEngine;
 using static Game.Tests.GameFixture;
@@ -32,20 +28,12 @@ namespace Game.Tests;
 [Collection("game")]
 public class SaveSocialTests
 {
-    static readonly HttpClient http = new();
-
-    static JToken post(string path, object entity)
-    {
-        var body = new StringContent(JsonConvert.SerializeObject(new { Entity = entity }), Encoding.UTF8, "application/json");
-        return JObject.Parse(http.PostAsync(Url + path, body).Result.Content.ReadAsStringAsync().Result)["Entity"];
-    }
-
     // A second player on the server who befriends the game's player and so sees what the server stores of it.
     static Func<long> watchTrophiesOnServer(long dbid)
     {
-        var watcher = (long)post("v1/Player/login", new { Player = new { Playerid = "watcher-" + Guid.NewGuid() } })["Playerid"];
-        post("v1/Friend/addfriend", new { Userid = watcher, Friendid = dbid.ToString() });
-        return () => (long)JObject.Parse(http.GetStringAsync(Url + "v1/Friend/myfriends/" + watcher).Result)["Entity"]["Friends"][0]["Trophies"];
+        var watcher = (long)call("v1/Player/login", new { Player = new { Playerid = "watcher-" + Guid.NewGuid() } })["Playerid"];
+        call("v1/Friend/addfriend", new { Userid = watcher, Friendid = dbid.ToString() });
+        return () => (long)call("v1/Friend/myfriends/" + watcher)["Friends"][0]["Trophies"];
     }
 
     static LokalSaveService lokal => GameScene.service<LokalSaveService>();
@@ -189,7 +177,7 @@ public class SaveSocialTests
         Assert.False(button.gameObject.activeSelf);
         Assert.True(borderOnShot);
         Assert.False(border.activeSelf);
-        Assert.Equal("screenshot", GameScene.view<SoundService>().GetComponent<AudioSource>().played.Last());
+        Assert.Equal("screenshot", sounds().Last());
         var shared = NativeShare.shared.Single();
         Assert.Equal(string.Format(ScriptLocalization.Utils.bestchestsimulator, NetworkSettings.LinkForDownload), shared.Key);
         Assert.True(File.Exists(shared.Value));
@@ -236,6 +224,8 @@ public class SaveSocialTests
         var panel = GameScene.view<RateAppPopUp>();
         GameScene.publish(new ShowRateAppPanel());
         panel.nobutton.startAction();
+        Assert.False(last<RatePanelResult>().result);
+        Assert.False(panel.isShowed);
         Assert.Empty(Application.openedUrls);
         GameScene.publish(new ShowRateAppPanel());
         panel.yesbutton.startAction();

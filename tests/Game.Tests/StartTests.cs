@@ -1,4 +1,3 @@
-using Assets._Scripts.Entities.Cards;
 using Assets._Scripts.Entities.Chests;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Events.Online;
@@ -10,8 +9,6 @@ using Assets._Scripts.Server.Events;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.UI.LoadingPanel;
 using Assets._Scripts.Utils;
-using uFrame.Kernel;
-using UnityEngine;
 using static Game.Tests.GameFixture;
 
 namespace Game.Tests;

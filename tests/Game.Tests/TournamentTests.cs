@@ -1,9 +1,7 @@
 using Assets._Scripts.Entities.Cards;
-using Assets._Scripts.Entities.Chests;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Entities.Tournaments;
 using Assets._Scripts.Events.InfoMessage;
-using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.Events.Tournaments;
 using Assets._Scripts.Events.Tournements;
@@ -11,7 +9,6 @@ using Assets._Scripts.ScrollController;
 using Assets._Scripts.Server.Events;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.UI.MainPanelViews;
-using Assets._Scripts.UI.PopUp;
 using Assets._Scripts.UI.Tournaments;
 using static Game.Tests.GameFixture;
 
@@ -27,9 +24,9 @@ public class TournamentTests
     // A player the server has not seen yet, so no earlier test has joined with it.
     static PlayerService bootNew(int gems)
     {
-        Environment.SetEnvironmentVariable("GAME_SOCIAL_USER", "Tn" + Guid.NewGuid().ToString("N").Substring(0, 8));
-        try { var pservice = boot(); pservice.Player.Gems = gems; return pservice; }
-        finally { Environment.SetEnvironmentVariable("GAME_SOCIAL_USER", null); }
+        var pservice = bootNewUser();
+        pservice.Player.Gems = gems;
+        return pservice;
     }
 
     static TournamentCard load(object evt)
@@ -190,17 +187,5 @@ public class TournamentTests
         GameScene.publish(new ShowTournamentPanel());
         Assert.True(published<TournamentLoadedFailed>());
         Assert.Equal(ONLINE_PANEL_STATE.FAILEDTOLOAD, panel.state);
-    }
-
-    [Fact]
-    public void preview_panel_shows_the_reward_chest()
-    {
-        bootNew(0);
-        var chest = Chest.create(CHEST_TYPE.TOURNEMENT500_1ST, 1);
-        GameScene.publish(new ShowTournementPreviewPanel(chest));
-        var popup = GameScene.view<TournamentPreviewPopUp>();
-        Assert.True(popup.isShowed);
-        Assert.Equal("x" + chest.getCardCount(), popup.cards.text);
-        Assert.Equal(EnumToStringConverter.ToString(CHEST_TYPE.TOURNEMENT500_1ST, true), popup.chestname.text);
     }
 }

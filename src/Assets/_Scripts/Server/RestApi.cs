@@ -20,10 +20,6 @@ namespace Assets._Scripts.Server
                 var jsonData = JsonConvert.SerializeObject(new Request<T>() { Entity = entity });
                 request.Content = new StringContent(jsonData, Encoding.UTF8, "application/json");
             }
-            else if (requestType == RequestType.Post)
-            {
-                request.Content = new StringContent(string.Empty);
-            }
 
             using (var response = client.Send(request))
             {

@@ -25,10 +25,7 @@ namespace Assets._Scripts.Entities.Chests
         {
             ChestData data = Resources.Load<ChestData>("Chests/" + type);
             data.type = type;
-            if (data.icon == null)
-            {
-                data.icon = Resources.Load<Sprite>("Sprites/Chests/" + type);
-            }
+            data.icon = Resources.Load<Sprite>("Sprites/Chests/" + type);
             return data;
         }
     }

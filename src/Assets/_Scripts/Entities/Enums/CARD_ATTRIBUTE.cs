@@ -32,7 +32,6 @@ namespace Assets._Scripts.Entities.Enums
         DURATION,
         STUNDURATION,
         FREEZEDURATION,
-        BOOSTPERCENT,
         FREEZEDURATIONINDEX,
         DURATIONINDEX,
         HEALINGAMOUNTINDEX,

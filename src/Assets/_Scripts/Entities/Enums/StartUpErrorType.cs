@@ -2,8 +2,5 @@ namespace Assets._Scripts.Entities.Enums
 {
     public enum StartUpErrorType
     {
-        NOINTERNET,
-        MAINTENANCE,
-        LOGINFAILED
     }
 }

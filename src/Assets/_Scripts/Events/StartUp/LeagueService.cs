@@ -22,14 +22,14 @@ namespace Assets._Scripts.Events.StartUp
         private List<Season> seasons;
         private League currentLeague;
 
-        public List<League> Data_arena { get => data_arena; set => data_arena = value; }
+        public List<League> Data_arena { get => data_arena; }
 
         public override void Setup()
         {
             base.Setup();
             var data = JsonConvert.DeserializeObject<LeagueData>(Resources.Load<TextAsset>("Leagues").text);
 
-            Data_arena = new List<League>();
+            data_arena = new List<League>();
             foreach (var a in data.arenas)
             {
                 Data_arena.Add(new Arena { Leagueid = a.id, Namekey = a.namekey, PokalCountToEnter = a.trophies });
@@ -40,7 +40,7 @@ namespace Assets._Scripts.Events.StartUp
                 seasons.Add(new Season { Leagueid = s.id, Namekey = s.namekey, PokalCountToEnter = s.trophies });
             }
             Data_arena.AddRange(seasons);
-            Data_arena = Data_arena.OrderBy(x => x.PokalCountToEnter).ToList();
+            data_arena = Data_arena.OrderBy(x => x.PokalCountToEnter).ToList();
             for (int i = 0; i < Data_arena.Count; i++)
             {
                 Data_arena[i].setPrefix(i.ToString());

@@ -12,7 +12,7 @@ using UniRx;
 
 namespace Assets._Scripts.Services.Friends
 {
-    public class FriendsService : SystemService
+    public class FriendsService : SystemServiceMonoBehavior
     {
         public override void Setup()
         {

@@ -1,12 +1,9 @@
 using Assets._Scripts.Events.Installer;
 using Assets._Scripts.Services.Cinema;
 using Assets._Scripts.Services.DeepLinks;
-using Assets._Scripts.Services.Friends;
-using Assets._Scripts.Services.Messages;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.Services.User;
 using Assets._Scripts.Services.Utils;
-using Assets._Scripts.Services.Social;
 using Assets._Scripts.Utils;
 using Assets._Scripts.Events.User;
 using uFrame.IOC;
@@ -31,8 +28,6 @@ namespace Assets._Scripts.Events.Installer
             this.Container.RegisterService(new CinemaService());
             this.Container.RegisterService(new AdService());
             this.Container.RegisterService(new DeepLinkService());
-            this.Container.RegisterService(new FriendsService());
-            this.Container.RegisterService(new MessagesService());
             this.Container.RegisterService(new SpriteService());
             this.Container.RegisterService(new PreLoadPlayerService());
             this.Container.RegisterService(new PlayerService());
@@ -40,9 +35,6 @@ namespace Assets._Scripts.Events.Installer
             this.Container.RegisterService(new SpriteColorSwapperService());
             this.Container.RegisterService(new MaterialService());
             this.Container.RegisterService(new SliderStyleService());
-            this.Container.RegisterService(new SocialService());
-            this.Container.RegisterService(new ShareService());
-            this.Container.RegisterService(new StartUpService());
         }
     }
 }

@@ -9,7 +9,7 @@ using UniRx;
 
 namespace Assets._Scripts.Services.Messages
 {
-    public class MessagesService : SystemService
+    public class MessagesService : SystemServiceMonoBehavior
     {
         private List<Message> messages = new List<Message>();
         private MESSAGE_VISIBILITY filter = MESSAGE_VISIBILITY.ALL;

@@ -12,7 +12,7 @@ using UnityEngine;
 
 namespace Assets._Scripts.Services.Social
 {
-    public class SocialService : SystemService
+    public class SocialService : SystemServiceMonoBehavior
     {
         [Inject]
         public PlayerService pservice;

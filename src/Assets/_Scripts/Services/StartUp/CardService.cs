@@ -42,7 +42,7 @@ namespace Assets._Scripts.Services.StartUp
         private Dictionary<CARD_RARITY, CardStyleItem> styles = new Dictionary<CARD_RARITY, CardStyleItem>();
         private Dictionary<CARD_TYPE, RessourceCard> ressourcecards = new Dictionary<CARD_TYPE, RessourceCard>();
 
-        public Dictionary<int, PlayCard> Cards { get => cards; set => cards = value; }
+        public Dictionary<int, PlayCard> Cards { get => cards; }
 
         public override void Setup()
         {

@@ -12,7 +12,7 @@ using UnityEngine;
 
 namespace Assets._Scripts.Services.StartUp
 {
-    public class StartUpService : SystemService
+    public class StartUpService : SystemServiceMonoBehavior
     {
         [Inject]
         public LokalSaveService saveService;

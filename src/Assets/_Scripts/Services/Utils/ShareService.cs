@@ -5,7 +5,7 @@ using UniRx;
 
 namespace Assets._Scripts.Services.Utils
 {
-    public class ShareService : SystemService
+    public class ShareService : SystemServiceMonoBehavior
     {
         public override void Setup()
         {

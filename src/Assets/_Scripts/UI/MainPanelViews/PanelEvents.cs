@@ -43,12 +43,8 @@ namespace Assets._Scripts.UI.MainPanelViews {
         }
 
         public override void show() {
-            gameObject.SetActive(true);
+            base.show();
             Publish(new ShowTournamentPanel());
-        }
-
-        public override void hide() {
-            gameObject.SetActive(false);
         }
 
         public void setState(ONLINE_PANEL_STATE state) {
@@ -136,9 +132,6 @@ namespace Assets._Scripts.UI.MainPanelViews {
 
         public void sendCardsToTournamentCallback(TournamentCard tournament, int count, bool success) {
             sendbutton.setloadingend(ScriptLocalization.Utils.sendcards);
-            if (tournament.Myselfmember != null) {
-                mycount.text = tournament.Myselfmember.Tournamentcount.ToString();
-            }
         }
 
         public void updateBottomInfoField(Tournament tournament) {

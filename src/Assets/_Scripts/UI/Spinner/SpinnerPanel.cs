@@ -43,10 +43,5 @@ namespace Assets._Scripts.UI.Spinner
         {
             closebutton.SetActive(true);
         }
-
-        public void hide()
-        {
-            gameObject.SetActive(false);
-        }
     }
 }

@@ -14,21 +14,16 @@ namespace Assets._Scripts.Entities.Cards.Attributes
             this.firstvalue = firstvalue;
         }
 
-        public override float getValue()
-        {
-            return firstvalue;
-        }
-
         public override string getValueAsString()
         {
             switch (attributetype)
             {
                 case CARD_ATTRIBUTE.SPEED:
                     string[] speeds = { ScriptLocalization.CardAttributes.veryslow, ScriptLocalization.CardAttributes.slow, ScriptLocalization.CardAttributes.medium, ScriptLocalization.CardAttributes.fast, ScriptLocalization.CardAttributes.veryfast, ScriptLocalization.CardAttributes.ultrafast };
-                    return speeds[System.Math.Clamp(firstvalue - 1, 0, speeds.Length - 1)];
+                    return speeds[firstvalue - 1];
                 case CARD_ATTRIBUTE.TARGET:
                     string[] targets = { ScriptLocalization.CardAttributes.ground, ScriptLocalization.CardAttributes.air, ScriptLocalization.CardAttributes.airground, ScriptLocalization.CardAttributes.buildings, ScriptLocalization.CardAttributes.troops };
-                    return targets[System.Math.Clamp(firstvalue, 0, targets.Length - 1)];
+                    return targets[firstvalue];
                 case CARD_ATTRIBUTE.COUNT:
                 case CARD_ATTRIBUTE.SPAWNCOUNT:
                     return "x" + firstvalue;

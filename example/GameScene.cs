@@ -3,9 +3,22 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Assets._Scripts.Entities.Enums;
+using Assets._Scripts.Events.Ads;
+using Assets._Scripts.Events.Cards;
 using Assets._Scripts.Events.Installer;
 using Assets._Scripts.Events.Log;
+using Assets._Scripts.Events.PopUp;
+using Assets._Scripts.Events.Shop;
+using Assets._Scripts.Events.Social;
+using Assets._Scripts.Events.StrikeView;
 using Assets._Scripts.Events.User;
+using Assets._Scripts.Services.PanelController;
+using Assets._Scripts.UI.ChestsField;
+using Assets._Scripts.UI.Friends;
+using Assets._Scripts.UI.MainPanelViews;
+using Assets._Scripts.UI.Menu;
+using Assets._Scripts.UI.PopUp;
 using uFrame.Kernel;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -35,6 +48,34 @@ public static class GameScene
         ["simplelegendarycard"] = "SimpleLegendaryCardView", ["multicommoncard"] = "MultiCommonCardView", ["multilegendarycard"] = "MultiLegendaryCardView",
     };
 
+    // Fields that reference the same scene object as another field (one panel in the scene), by field name.
+    static readonly Dictionary<string, string> same = new() { ["eventpanel"] = "panel_events" };
+
+    // Components the scene lays out in a holder of their own (their code hides their parent), by class.
+    static readonly string[] held = { "SliderView" };
+
+    // The first commit's button components, by name: the scene object they sit on (by name) and their class. They wire
+    // their InvokeEventButton themselves.
+    static readonly (string name, string on, Type button)[] buttons =
+    {
+        ("friendsreload", "panel_social", typeof(FriendsReloadButton)), ("addfriend", "panel_social", typeof(ShowAddFriendsPopUpPanelButton)),
+        ("renameuser", "panel_social", typeof(ShowRenameUserPopUpPanelButton)), ("comingsoon", "panel_battle", typeof(ComingSoonButton)),
+    };
+
+    // The scene's InvokeEventButtons for taps that only a scene button publishes, by name: the scene object they sit on
+    // (by name) and the event their persistent call (events) publishes. The shop sells all but the free gold (a video).
+    static readonly (string name, string on, Func<object> publishes)[] eventbuttons = new (string, string, Func<object>)[]
+    {
+        ("quests", "mainview", () => new ShowPopUpQuestPanel()), ("cinema", "mainview", () => new ShowCinemaPanel()),
+        ("settings", "mainview", () => new ShowSettingPanel()), ("statistics", "mainview", () => new ShowStatisticPanel()),
+        ("prestige", "mainview", () => new ShowPrestigePanel()), ("news", "mainview", () => new ShowNewsPanel()),
+        ("messages", "panel_social", () => new ShowMessagePanel()), ("sellmaxed", "panel_cards", () => new SellMaxedCards()),
+        ("freegold", "panel_shop", () => new RequestVideoAd(VIDEOAD_PLACEMENT.FREE_GOLD)), ("skipstrike", "strikefield", () => new SkipStrike()),
+        ("cardinfo_close", "panel_card_info", () => new HidePopUpCardInfo()), ("messages_close", "panel_messages", () => new HidePopUpMessages()),
+    }.Concat(Enum.GetValues<SIDE_TYPE>().Select(t => ("social_" + t, "panel_social", (Func<object>)(() => new ShowAchievementAndLeaderBoardUI(t)))))
+     .Concat(Enum.GetValues<DECK_SORT_TYPE>().Select(t => ("sort_" + t, "panel_cards", (Func<object>)(() => new SortDeck(t)))))
+     .Concat(Enum.GetValues<SHOP_ITEM_TYPE>().Where(t => t != SHOP_ITEM_TYPE.FREE_100_GOLD).Select(t => ("buy_" + t, "panel_shop", (Func<object>)(() => new BuyShopItem(t))))).ToArray();
+
     // The prefab a GameObject field references (a service instantiates from it), by class and field: its components.
     static readonly Dictionary<string, string[]> fieldprefabs = new()
     {
@@ -59,6 +100,7 @@ public static class GameScene
     public static void boot(string deeplink = null, Action<object> listener = null)
     {
         FrameLoop.reset();
+        placed.Clear();
         if (log) EventAggregator.published += print;
         EventAggregator.published += listener;
         prefabs();
@@ -76,10 +118,51 @@ public static class GameScene
         // The spinner wheel's eight parts of 45 degrees, as the scene sets them.
         view<Assets._Scripts.UI.Spinner.SpinnerPanel>().spinnerparts = Enumerable.Range(0, 8).Select(i => new Assets._Scripts.UI.Spinner.Spinnerparts
             { start = i * 45, end = i * 45 + 44, part = (Assets._Scripts.UI.Spinner.SpinnerPartView)add(new GameObject("part" + i), typeof(Assets._Scripts.UI.Spinner.SpinnerPartView)) }).ToArray();
+        controls();
         if (deeplink != null) Application.absoluteURL = deeplink;
         kernel.SetActive(true);
         while (!uFrameKernel.IsKernelLoaded) FrameLoop.step(0.02f);
+        firstscreen();
     }
+
+    // What the player taps: the menu bar (one MenuItem per MAIN_MENU_TYPE), the buttons of the tables above, and the
+    // chest field's swipe buttons, whose InvokeEventButton the editor wires to their click().
+    static void controls()
+    {
+        var menu = new GameObject("menu");
+        foreach (var type in Enum.GetValues<MAIN_MENU_TYPE>())
+            ((MenuItem)add(child(menu.transform, "menu_" + type), typeof(MenuItem))).type = type;
+        foreach (var (name, on, button) in buttons)
+            add(add(child(scene(on).transform, name), typeof(InvokeEventButton)).gameObject, button);
+        foreach (var (name, on, publishes) in eventbuttons)
+            ((InvokeEventButton)add(child(scene(on).transform, name), typeof(InvokeEventButton))).events.AddListener(() => publish(publishes()));
+        var field = view<ChestField>();
+        field.swiperight.right = true;
+        foreach (var swipe in new[] { field.swipeleft, field.swiperight })
+            swipe.eventbutton.events.AddListener(swipe.click);
+    }
+
+    // What the scene leaves at start, once every component has loaded (so a panel's subscriptions run before it is
+    // first shown): the main view with its first main panel (BATTLE, the middle of the menu bar, where the chests are);
+    // every popup, the other panels and views hidden until shown.
+    static void firstscreen()
+    {
+        var controller = service<PanelControllerService>();
+        controller.upgradecardview.SetActive(false);
+        controller.chestopeningview.SetActive(false);
+        foreach (var panel in Object.FindObjectsOfType<IMainViewPanel>(true))
+            if (panel != controller.panel_battle) panel.hide();
+        foreach (var item in Object.FindObjectsOfType<MenuItem>(true))
+            item.setSelected(item.type == MAIN_MENU_TYPE.BATTLE);
+        foreach (var popup in Object.FindObjectsOfType<PopUpPanel>(true))
+            if (!popup.isShowed) popup.gameObject.SetActive(false);
+    }
+
+    // A scene object by name, active or not.
+    static GameObject scene(string name) => Object.FindObjectsOfType<GameObject>(true).Single(g => g.name == name);
+
+    // The player taps a button the scene shows, by name.
+    public static void tap(string name) => Object.FindObjectsOfType<OnClickScaler>().Single(b => b.name == name).OnPointerClick(null);
 
     static void print(object e)
     {
@@ -142,10 +225,13 @@ public static class GameScene
         }
     }
 
+    static readonly Dictionary<string, Component> placed = new();
+
     static object reference(Component owner, string name, Type type, int depth)
     {
+        name = same.GetValueOrDefault(name, name);
         if (panels.TryGetValue(name, out var panel))
-            return add(child(owner, name), GameScene.type(panel));
+            return placed.TryGetValue(name, out var one) ? one : placed[name] = add(child(owner, name), GameScene.type(panel));
         if (type == typeof(GameObject) && (fieldprefabs.TryGetValue(owner.name + "." + name, out var parts) || fieldprefabs.TryGetValue(owner.GetType().Name + "." + name, out parts)))
         {
             bool was = asset;
@@ -159,7 +245,7 @@ public static class GameScene
         if (type == typeof(Transform) || type == typeof(RectTransform))
             return child(owner, name).transform;
         if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && depth < 5)
-            return add(child(owner, name), type, depth + 1);
+            return add(held.Contains(type.Name) ? child(child(owner, name + "holder").transform, name) : child(owner, name), type, depth + 1);
         if (typeof(Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && type != typeof(Object))
             return Resources.Load(name, type);
         return null;

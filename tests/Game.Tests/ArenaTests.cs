@@ -78,7 +78,7 @@ public class ArenaTests
     {
         var player = boot().Player;
         int trophies = GameScene.service<LeagueService>().getAllSeasons()[0].PokalCountToEnter;
-        GameScene.publish(new ShowPrestigePanel());
+        GameScene.tap("prestige");
         var panel = GameScene.service<PrestigeService>().prestige_panel;
         Assert.True(panel.isShowed);
         Assert.Equal("0/" + trophies, panel.trophies.text);

@@ -30,9 +30,10 @@ public class CardTests
         Assert.Equal(cards.Last(), deck()[0]);
         Assert.True(deck().Skip(1).Select(c => c.Arena).SequenceEqual(deck().Skip(1).Select(c => c.Arena).Order()));
 
-        GameScene.publish(new SortDeck(DECK_SORT_TYPE.ELIXIR));
+        GameScene.tap("menu_CARDS");
+        GameScene.tap("sort_ELIXIR");
         Assert.True(deck().Skip(1).Select(c => c.Elixir).SequenceEqual(deck().Skip(1).Select(c => c.Elixir).Order()));
-        GameScene.publish(new SortDeck(DECK_SORT_TYPE.RARITY));
+        GameScene.tap("sort_RARITY");
         Assert.True(deck().Skip(1).Select(c => c.Rarity).SequenceEqual(deck().Skip(1).Select(c => c.Rarity).Order()));
         Assert.Equal(cards.Last(), deck()[0]);
     }
@@ -50,8 +51,11 @@ public class CardTests
         var shown = popup.attributeviews.Where(v => v.gameObject.activeSelf).ToList();
         Assert.Equal(card.Attributes.Count(a => a.isVisible), shown.Count);
         Assert.Equal(card.Attributes[0].getValueAsString(), shown[0].attributevalue.text);
-        GameScene.publish(new HidePopUpCardInfo());
+        GameScene.tap("cardinfo_close");
         Assert.False(popup.isShowed);
+        UnityEngine.Object.FindObjectsOfType<DeckCardView>().First(v => v.card.Pcard == null).startAction();
+        Assert.True(popup.gameObject.activeSelf);
+        Assert.False(popup.sliderview.gameObject.activeInHierarchy);
     }
 
     [Fact]

@@ -145,7 +145,7 @@ public class ChestTests
         var struck = last<StrikeCard>().card;
         opening.click();
         Assert.False(published<ChestOpened>());
-        GameScene.publish(new SkipStrike());
+        GameScene.tap("skipstrike");
         Assert.Equal(CHEST_TYPE.LIGHTENING, last<ChestOpened>().type);
         Assert.Contains(given, c => c.Rewardcard == struck);
     }
@@ -200,11 +200,14 @@ public class ChestTests
         Assert.Same(MaterialService.Gray, field.items[2].icon.material);
         field.items[2].eventbutton.startAction();
         Assert.Equal(INFO_MESSAGE_TYPE.NOT_ENOUGH_GOLD, last<ShowInfoMessage>().message);
-        GameScene.publish(new ChestFieldSwipe(false));
+        var first = field.items[0].name.text;
+        field.swipeleft.eventbutton.startAction();
         Assert.False(published<ChestFieldSwiped>());
-        GameScene.publish(new ChestFieldSwipe(true));
+        field.swiperight.eventbutton.startAction();
         Assert.True(published<ChestFieldSwiped>());
         Assert.StartsWith("Giant", field.items[0].name.text);
+        field.swipeleft.eventbutton.startAction();
+        Assert.Equal(first, field.items[0].name.text);
     }
 
     [Fact]

@@ -15,6 +15,7 @@ using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.Services.Utils;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.UI.LoadingPanel;
+using Assets._Scripts.UI.MainPanelViews;
 using Assets._Scripts.UI.Menu;
 using Assets._Scripts.UI.PopUp;
 using Assets._Scripts.UI.Values;
@@ -59,7 +60,7 @@ public class FeedbackTests
         Assert.Contains(all<InfoMessageView>(), v => v.gameObject.activeInHierarchy && v.text.text == "hello");
         view.showanimationend();
         Assert.False(view.gameObject.activeSelf);
-        make<ComingSoonButton>().startAction();
+        GameScene.tap("comingsoon");
         Assert.True(view.gameObject.activeSelf);
         Assert.Equal((LocalizationManager.GetTranslation("Infos/COMMING_SOON"), 2), (view.text.text, all<InfoMessageView>().Length));
     }
@@ -111,17 +112,17 @@ public class FeedbackTests
     public void settings_statistics_and_plain_popups_show_and_answer()
     {
         var pservice = boot();
-        GameScene.publish(new ShowSettingPanel());
+        GameScene.tap("settings");
         var setting = active<SettingPopUp>();
         Assert.Equal(pservice.Player.Name, setting.playername.text);
         Assert.Equal("Sound On", setting.soundbutton.text.text);
         setting.soundbutton.startAction();
         Assert.False(pservice.Player.SoundOn);
         Assert.Equal("Sound Off", setting.soundbutton.text.text);
-        GameScene.publish(new ShowStatisticPanel());
+        GameScene.tap("statistics");
         Assert.Contains(": " + pservice.Player.OpenChestCount, active<StatisticPopUp>().openedchests.text);
         var service = GameScene.service<Assets._Scripts.Services.PopUp.PopUpPanelService>();
-        GameScene.publish(new ShowNewsPanel());
+        GameScene.tap("news");
         GameScene.publish(new ShowMaintenancePanel());
         GameScene.publish(new ShowPlayerVersion21PopUp());
         Assert.True(service.panel_news.isShowed && service.panel_maintenance.isShowed && service.panel_playerversion21info.isShowed);
@@ -159,19 +160,32 @@ public class FeedbackTests
     }
 
     [Fact]
-    public void menu_click_selects_its_item_and_switches_main_panel_and_views()
+    public void the_first_screen_is_the_main_view_with_its_first_panel_and_hidden_panels_answer_when_shown()
     {
         boot();
-        var cards = make<MenuItem>("cards");
-        cards.type = MAIN_MENU_TYPE.CARDS;
-        var shop = make<MenuItem>("shop");
-        cards.startAction();
-        Assert.True(cards.selected.activeSelf);
-        Assert.False(shop.selected.activeSelf);
         var panels = GameScene.service<PanelControllerService>();
-        Assert.True(panels.panel_cards.gameObject.activeSelf);
-        Assert.False(panels.panel_shop.gameObject.activeSelf || panels.panel_battle.gameObject.activeSelf);
-        Assert.Equal("menu_swipe", sounds().Last());
+        Assert.Equal((true, false, false), (panels.mainview.activeSelf, panels.upgradecardview.activeSelf, panels.chestopeningview.activeSelf));
+        Assert.Equal(new[] { panels.panel_battle }, all<IMainViewPanel>().Where(p => p.gameObject.activeSelf));
+        Assert.DoesNotContain(all<PopUpPanel>(), p => p.gameObject.activeSelf);
+        Assert.Equal(MAIN_MENU_TYPE.BATTLE, all<MenuItem>().Single(i => i.selected.activeSelf).type);
+        GameScene.tap("menu_EVENTS");
+        ((PanelEvents)panels.panel_events).reloadbutton.startAction();
+        Assert.True(published<Assets._Scripts.Events.Tournements.ReloadTournament>());
+    }
+
+    [Fact]
+    public void menu_items_select_themselves_and_switch_main_panel_and_views()
+    {
+        boot();
+        var panels = GameScene.service<PanelControllerService>();
+        foreach (var type in Enum.GetValues<MAIN_MENU_TYPE>())
+        {
+            GameScene.tap("menu_" + type);
+            Assert.Equal(type, all<MenuItem>().Single(i => i.selected.activeSelf).type);
+            Assert.Equal("panel_" + type.ToString().ToLower(), all<IMainViewPanel>().Single(p => p.gameObject.activeSelf).name);
+            Assert.Equal("menu_swipe", sounds().Last());
+        }
+        Assert.Single(GameFixture.all<Assets._Scripts.Events.Friends.ShowFriendsPanel>());
         GameScene.publish(new ShowUpgradeCardView());
         Assert.True(panels.upgradecardview.activeSelf);
         Assert.False(panels.mainview.activeSelf || panels.chestopeningview.activeSelf);

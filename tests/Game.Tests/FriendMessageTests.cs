@@ -54,11 +54,11 @@ public class FriendMessageTests
     {
         start();
         other("Anna", true); other("Ben", true);
-        GameScene.publish(new ShowFriendsPanel());
+        GameScene.tap("menu_SOCIAL");
         wait<FriendsLoadedSuccess>();
         Assert.Equal(new[] { "Anna", "Ben" }, friends().Select(c => c.tname.text).OrderBy(n => n));
         other("Carla", true);
-        GameScene.publish(new ReloadLoadFriends());
+        GameScene.tap("friendsreload");
         wait<FriendsLoadedSuccess>(2);
         Assert.Equal(3, friends().Count);
     }
@@ -68,7 +68,9 @@ public class FriendMessageTests
     {
         var player = start();
         long bob = other("Bob");
-        GameScene.publish(new ShowAddFriendsPanel(string.Empty));
+        GameScene.tap("menu_SOCIAL");
+        wait<FriendsLoadedSuccess>();
+        GameScene.tap("addfriend");
         var panel = GameScene.view<AddFriendsPopUp>();
         Assert.True(panel.isShowed);
         Assert.Equal("#" + me, panel.myfriendcode.text);
@@ -76,7 +78,6 @@ public class FriendMessageTests
         panel.addbutton.startAction();
         wait<AddFriendSuccess>();
         Assert.True(shown(INFO_MESSAGE_TYPE.ADDFRIENDSUCCESS));
-        wait<FriendsLoadedSuccess>();
         Assert.Equal("Bob", friends().Single().tname.text);
         Assert.Equal(new[] { player.Player.Name }, friendsOnServer(bob));
     }
@@ -162,7 +163,8 @@ public class FriendMessageTests
     {
         var player = start();
         long hal = other("Hal", true);
-        GameScene.publish(new ShowRenamePanel());
+        GameScene.tap("menu_SOCIAL");
+        GameScene.tap("renameuser");
         var panel = GameScene.view<RenameUserPopUp>();
         panel.nameinput.text = "Alice";
         panel.renamebutton.startAction();
@@ -190,7 +192,8 @@ public class FriendMessageTests
     {
         start();
         other("Kai", true, 1); other("Lea", true, 1);
-        GameScene.publish(new ShowMessagePanel());
+        GameScene.tap("menu_SOCIAL");
+        GameScene.tap("messages");
         Assert.True(GameScene.view<MessagesPopUp>().isShowed);
         wait<MessagesChanged>();
         Assert.Equal(new[] { "Kai", "Lea" }, messages().Select(c => c.from.text).OrderBy(n => n));
@@ -199,7 +202,7 @@ public class FriendMessageTests
         GameScene.publish(new ReloadMessages());
         wait<MessagesChanged>(2);
         Assert.Equal(3, messages().Count);
-        GameScene.publish(new HidePopUpMessages());
+        GameScene.tap("messages_close");
         Assert.False(GameScene.view<MessagesPopUp>().isShowed);
     }
 

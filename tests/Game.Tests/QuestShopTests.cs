@@ -23,6 +23,13 @@ public class QuestShopTests
         return info.message == INFO_MESSAGE_TYPE.STRING ? info.message_string : info.message.ToString();
     }
 
+    // The player taps the shop's button.
+    static void shop(string button)
+    {
+        GameScene.tap("menu_SHOP");
+        GameScene.tap(button);
+    }
+
     [Fact]
     public void ready_quest_is_rewarded_from_the_quest_panel_with_xp_and_a_new_quest()
     {
@@ -30,7 +37,7 @@ public class QuestShopTests
         player.Quests[0] = new Quest(QUEST_TYPE.COLLECT_GOLD, 100, 50);
         GameScene.publish(new PlayerGetValue(VALUE_TYPE.GOLD, 100, false));
         Assert.True(published<QuestIsReady>());
-        GameScene.publish(new ShowPopUpQuestPanel());
+        GameScene.tap("quests");
         var panel = GameScene.view<QuestPopUp>();
         Assert.True(panel.isShowed);
         Assert.All(panel.questviews, v => Assert.True(v.gameObject.activeSelf));
@@ -64,7 +71,7 @@ public class QuestShopTests
         player.Quests = new List<Quest> { new(QUEST_TYPE.OPEN_WOODEN_CHEST, 2, 5), new(QUEST_TYPE.WATCH_VIDEOS, 1, 50), new(QUEST_TYPE.COLLECT_COMMON_CARDS, 100, 5) };
         long gold = player.Gold;
         GameScene.publish(new ChestOpened(CHEST_TYPE.WOODEN));
-        GameScene.publish(new RequestVideoAd(VIDEOAD_PLACEMENT.FREE_GOLD));
+        shop("freegold");
         Assert.Equal(gold + 100, player.Gold);
         var common = GameScene.service<Assets._Scripts.Services.StartUp.CardService>().getAllAvailableCardsForArenaByRarity(CARD_RARITY.COMMON).First();
         GameScene.publish(new PlayerGetCards(new() { new Assets._Scripts.Entities.Cards.SingleChestCard(common, 7) }));
@@ -77,7 +84,7 @@ public class QuestShopTests
     {
         var player = boot().Player;
         var old = player.Quests.ToList();
-        GameScene.publish(new ShowPopUpQuestPanel());
+        GameScene.tap("quests");
         GameScene.view<QuestPopUp>().changeallbutton.startAction();
         Assert.Equal(3, player.Quests.Select(q => q.Type).Distinct().Count());
         Assert.DoesNotContain(player.Quests, old.Contains);
@@ -90,7 +97,7 @@ public class QuestShopTests
         var player = boot().Player;
         var quest = player.Cinemaquests[0];
         Assert.Equal(CINEMA_REWARD_TYPE.GOLD, quest.Type);
-        GameScene.publish(new ShowCinemaPanel());
+        GameScene.tap("cinema");
         var view = GameScene.view<CinemaPopUp>().questviews[0];
         for (int i = 0; i < quest.Amount; i++) view.watchbutton.startAction();
         Assert.Equal(quest.Amount + "/" + quest.Amount, view.slider.valuetext.text);
@@ -120,13 +127,13 @@ public class QuestShopTests
     public void video_not_available_gives_no_reward()
     {
         var player = boot().Player;
-        GameScene.publish(new ShowCinemaPanel());
+        GameScene.tap("cinema");
         try
         {
             AdClient.VideoAvailable = false;
             Assert.False(last<VideoAdAvailableStateChange>().newstate);
             long gold = player.Gold;
-            GameScene.publish(new RequestVideoAd(VIDEOAD_PLACEMENT.FREE_GOLD));
+            shop("freegold");
             GameScene.view<CinemaPopUp>().questviews[0].watchbutton.startAction();
             Assert.Equal(gold, player.Gold);
             Assert.Equal(0, player.Cinemaquests[0].Current);
@@ -142,7 +149,7 @@ public class QuestShopTests
         var player = boot().Player;
         player.Gems = 3000;
         GameScene.publish(new RequestInterstitial());
-        GameScene.publish(new BuyShopItem(SHOP_ITEM_TYPE.POPUPADSBOOSTER));
+        shop("buy_" + SHOP_ITEM_TYPE.POPUPADSBOOSTER);
         GameScene.publish(new RequestInterstitial());
         Assert.Equal(1, player.PopUpAdsShowed);
         Assert.Equal(3600, player.Popupadsboostertime);
@@ -154,7 +161,7 @@ public class QuestShopTests
         var player = boot().Player;
         player.Gems = 100;
         long gold = player.Gold;
-        GameScene.publish(new BuyShopItem(SHOP_ITEM_TYPE.GOLD_1000));
+        shop("buy_" + SHOP_ITEM_TYPE.GOLD_1000);
         Assert.Equal(55, player.Gems);
         Assert.Equal(gold + 1000, player.Gold);
         Assert.Equal(SHOP_ITEM_TYPE.GOLD_1000, last<ShopItemBuyed>().type);
@@ -167,7 +174,7 @@ public class QuestShopTests
         var player = boot().Player;
         player.Gems = 44;
         long gold = player.Gold;
-        GameScene.publish(new BuyShopItem(SHOP_ITEM_TYPE.GOLD_1000));
+        shop("buy_" + SHOP_ITEM_TYPE.GOLD_1000);
         Assert.Equal(44, player.Gems);
         Assert.Equal(gold, player.Gold);
         Assert.Equal("NOT_ENOUGH_GEMS", lastInfo());
@@ -179,12 +186,12 @@ public class QuestShopTests
     {
         var player = boot().Player;
         player.Gems = 10000;
-        GameScene.publish(new BuyShopItem(SHOP_ITEM_TYPE.POKALBOOSTER));
+        shop("buy_" + SHOP_ITEM_TYPE.POKALBOOSTER);
         GameScene.run(1);
         long pokal = player.Pokal;
         GameScene.publish(new PlayerGetValue(VALUE_TYPE.POKAL, 10, false));
         Assert.Equal(pokal + 20, player.Pokal);
-        GameScene.publish(new BuyShopItem(SHOP_ITEM_TYPE.POKALBOOSTER));
+        shop("buy_" + SHOP_ITEM_TYPE.POKALBOOSTER);
         Assert.Equal(5500, player.Gems);
         Assert.Contains("00h:59m:59s", lastInfo());
     }
@@ -194,7 +201,7 @@ public class QuestShopTests
     {
         var player = boot().Player;
         player.Gems = 100;
-        GameScene.publish(new BuyShopItem(SHOP_ITEM_TYPE.SPINNER));
+        shop("buy_" + SHOP_ITEM_TYPE.SPINNER);
         Assert.Equal(0, player.Gems);
         Assert.False(last<Assets._Scripts.Events.Spinner.SpinnSpinner>().free);
     }

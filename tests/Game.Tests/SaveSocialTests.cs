@@ -144,8 +144,9 @@ public class SaveSocialTests
         var player = boot().Player;
         GameScene.publish(new PlayerGetValue(VALUE_TYPE.POKAL, 30, false));
         Assert.Equal(new KeyValuePair<string, long>("leaderboardTrophies", player.Pokal), Social.reportedScores.Last());
-        GameScene.publish(new ShowAchievementAndLeaderBoardUI(SIDE_TYPE.LEADERBOARD));
-        GameScene.publish(new ShowAchievementAndLeaderBoardUI(SIDE_TYPE.ACHIEVEMENTS));
+        GameScene.tap("menu_SOCIAL");
+        GameScene.tap("social_LEADERBOARD");
+        GameScene.tap("social_ACHIEVEMENTS");
         Assert.Equal(new[] { "leaderboard", "achievements" }, Social.shownUI);
     }
 
@@ -189,7 +190,7 @@ public class SaveSocialTests
     public void share_from_the_news_closes_the_news_panel()
     {
         boot();
-        GameScene.publish(new ShowNewsPanel());
+        GameScene.tap("news");
         GameScene.view<ShareOnNewsMenu>().share();
         Assert.False(GameScene.service<Assets._Scripts.Services.PopUp.PopUpPanelService>().panel_news.isShowed);
         Assert.Single(NativeShare.shared);

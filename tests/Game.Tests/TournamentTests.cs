@@ -7,6 +7,7 @@ using Assets._Scripts.Events.Tournaments;
 using Assets._Scripts.Events.Tournements;
 using Assets._Scripts.ScrollController;
 using Assets._Scripts.Server.Events;
+using Assets._Scripts.Services.PanelController;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.UI.MainPanelViews;
 using Assets._Scripts.UI.Tournaments;
@@ -49,7 +50,10 @@ public class TournamentTests
     public void show_panel_loads_the_tournament_and_lists_its_members()
     {
         bootNew(0);
-        var t = load(new ShowTournamentPanel());
+        GameScene.tap("menu_EVENTS");
+        Assert.True(GameScene.until(() => published<NewTournament>()));
+        var t = (TournamentCard)last<NewTournament>().tournament;
+        Assert.Same(GameScene.service<PanelControllerService>().panel_events, panel);
         Assert.Equal(TOURNAMENT_STATE_TYPE.ACTIVE, t.TournamentState);
         Assert.Equal(1, t.Playcard.Id);
         Assert.Null(t.Myselfmember);

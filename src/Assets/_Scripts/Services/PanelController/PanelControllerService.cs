@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets._Scripts.Entities.Enums;
+using Assets._Scripts.Events.Friends;
 using Assets._Scripts.Events.Menu;
 using Assets._Scripts.Events.PanelController;
 using Assets._Scripts.UI.MainPanelViews;
@@ -44,6 +45,10 @@ namespace Assets._Scripts.Services.PanelController
             this.OnEvent<ChangeMainPanel>().Subscribe(a =>
             {
                 changePanel(a._paneltype);
+                if (a._paneltype == MAIN_MENU_TYPE.SOCIAL)
+                {
+                    Publish(new ShowFriendsPanel());
+                }
             }).AddTo(Disposer);
 
             this.OnEvent<ShowMainView>().Subscribe(_ =>

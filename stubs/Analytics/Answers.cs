@@ -8,18 +8,10 @@ namespace Analytics
     {
         public static readonly List<string> Logged = new List<string>();
 
-        public static void LogCustom(string eventName, Dictionary<string, object> attributes = null)
+        public static void LogCustom(string eventName)
         {
-            string line = eventName;
-            if (attributes != null)
-            {
-                foreach (var a in attributes)
-                {
-                    line += " " + a.Key + "=" + a.Value;
-                }
-            }
-            Logged.Add(line);
-            Debug.Log("[Analytics] " + line);
+            Logged.Add(eventName);
+            Debug.Log("[Analytics] " + eventName);
         }
     }
 }

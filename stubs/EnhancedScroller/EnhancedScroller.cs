@@ -13,7 +13,7 @@ namespace EnhancedUI.EnhancedScroller
 
     public class EnhancedScroller : MonoBehaviour
     {
-        public enum CellViewPositionEnum { Before, After }
+        public enum CellViewPositionEnum { Before }
 
         public IEnhancedScrollerDelegate Delegate;
         public float ScrollPosition;

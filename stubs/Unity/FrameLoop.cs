@@ -10,12 +10,13 @@ namespace UnityEngine
     {
         public static event Action onFrame;
         internal static List<Coroutine> coroutines = new List<Coroutine>();
+        internal static int frame;
 
         public static void step(float seconds)
         {
             Time.deltaTime = seconds;
             Time.time += seconds;
-            Time.frameCount++;
+            frame++;
             var live = GameObject.all.ToArray().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
             foreach (var mb in live)
                 if (!mb.started && mb.isActiveAndEnabled && !mb.destroyed) { mb.started = true; Lifecycle.Call(mb, "Start"); }
@@ -35,7 +36,7 @@ namespace UnityEngine
             coroutines.Clear();
             onFrame = null;
             Time.time = Time.deltaTime = 0;
-            Time.frameCount = 0;
+            frame = 0;
             resetHooks?.Invoke();
         }
 
@@ -54,7 +55,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float time, deltaTime;
-        public static int frameCount;
     }
 
     public class YieldInstruction { }
@@ -93,7 +93,7 @@ namespace UnityEngine
 
         internal bool Ready()
         {
-            if (done || Time.frameCount <= waitFrame) return false;
+            if (done || FrameLoop.frame <= waitFrame) return false;
             switch (waitingOn)
             {
                 case WaitForSeconds w: return Time.time >= waitStart + w.seconds;
@@ -121,7 +121,7 @@ namespace UnityEngine
                 if (y is IEnumerator e2) { stack.Push(e2); continue; }
                 waitingOn = y;
                 waitStart = Time.time;
-                waitFrame = Time.frameCount;
+                waitFrame = FrameLoop.frame;
                 return;
             }
         }

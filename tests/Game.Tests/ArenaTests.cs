@@ -3,9 +3,11 @@ using Assets._Scripts.Events.InfoMessage;
 using Assets._Scripts.Events.PanelController;
 using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.Prestige;
+using Assets._Scripts.Events.SaveGame;
 using Assets._Scripts.Events.StartUp;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.ScrollController;
+using Assets._Scripts.Services.Log;
 using Assets._Scripts.Services.Prestige;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.UI.ArenaView;
@@ -32,6 +34,19 @@ public class ArenaTests
 
         GameScene.publish(new PlayerRemoveValue(VALUE_TYPE.POKAL, 1));
         Assert.Equal(1, last<PlayerLeaveArena>()._arena.getArenaId());
+        Assert.Equal("Arena0(Clone)", shownArena());
+    }
+
+    [Fact]
+    public void losing_trophies_moves_the_player_down_one_or_two_arenas()
+    {
+        var pservice = boot();
+        pservice.getPokal(950, false);
+        Assert.Equal(3, pservice.getPlayerArena().getArenaId());
+        GameScene.service<LoggerService>().decreasepokal();
+        Assert.Equal(2, pservice.getPlayerArena().getArenaId());
+        GameScene.publish(new PlayerRemoveValue(VALUE_TYPE.POKAL, 600));
+        Assert.Equal(0, pservice.getPlayerArena().getArenaId());
         Assert.Equal("Arena0(Clone)", shownArena());
     }
 
@@ -65,6 +80,20 @@ public class ArenaTests
         Assert.False(camp.seasonicon.image.gameObject.activeSelf);
         var cards = GameScene.service<CardService>().getCardsInArena(0);
         Assert.Equal(cards.Count, camp.cardrows.Sum(r => r.cardviews.Count(v => v.gameObject.activeSelf)));
+    }
+
+    [Fact]
+    public void the_overview_marks_only_the_players_own_arena_or_season()
+    {
+        foreach (var trophies in new[] { 300, 4200 })
+        {
+            boot().Player.Pokal = trophies;
+            GameScene.publish(new SaveGameManuell());
+            var league = boot(keepSave: true).getPlayerArena();
+            GameScene.publish(new ShowArenaOverview());
+            var items = GameScene.service<ArenaOverViewController>().scroller.ActiveCellViews.Cast<ArenaOverviewItem>();
+            Assert.Equal(league.getLeagueString(), Assert.Single(items, i => i.currentarena.activeSelf).title.text);
+        }
     }
 
     static void maxCards(int count)

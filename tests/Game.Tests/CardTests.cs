@@ -100,19 +100,21 @@ public class CardTests
     }
 
     [Fact]
-    public void selling_maxed_cards_gives_gold_for_what_they_hold()
+    public void selling_maxed_cards_keeps_the_max_and_pays_for_the_rest()
     {
         var player = boot().Player;
         GameScene.publish(new SellMaxedCards());
         Assert.Equal(INFO_MESSAGE_TYPE.HAVENOMAXCARD, last<ShowInfoMessage>().message);
 
-        var common = own(1, 7, 13);
-        var rare = own(7, 2, 11);
+        var icewizard = own(29, 64, 5);
+        var common = own(1, 5007, 13);
+        var rare = own(7, 1000, 11);
         var notmax = own(2, 7, 12);
         player.Gold = 0;
         GameScene.publish(new SellMaxedCards());
-        Assert.Equal((0, 0, 7), (common.Pcard.Amount, rare.Pcard.Amount, notmax.Pcard.Amount));
-        Assert.Equal(7 * 2 + 2 * 10, player.Gold);
+        Assert.Equal((20, 5000, 1000, 7), (icewizard.Pcard.Amount, common.Pcard.Amount, rare.Pcard.Amount, notmax.Pcard.Amount));
+        Assert.Equal(44 * 2000 + 7 * 2, player.Gold);
+        Assert.StartsWith("<size=+20>88014", last<ShowInfoMessage>().message_string);
         Assert.Equal(VALUE_TYPE.GOLD, last<PlayGetValueSound>().type);
     }
 
@@ -120,16 +122,16 @@ public class CardTests
     public void selling_one_maxed_card_from_its_info()
     {
         var player = boot().Player;
-        var card = own(1, 7, 13);
+        var card = own(29, 64, 5);
         var other = own(2, 7, 13);
         player.Gold = 0;
         GameScene.publish(new ShowPopUpCardInfo(card));
         var popup = GameScene.view<CardInfoPopUp>();
         Assert.True(popup.sellbutton.gameObject.activeSelf);
         popup.sellbutton.startAction();
-        Assert.Equal(0, card.Pcard.Amount);
+        Assert.Equal(20, card.Pcard.Amount);
         Assert.Equal(7, other.Pcard.Amount);
-        Assert.Equal(7 * 2, player.Gold);
+        Assert.Equal(88000, player.Gold);
         Assert.True(popup.isShowed);
     }
 }

@@ -11,6 +11,7 @@ using Assets._Scripts.Events.StrikeView;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.Server.Events;
 using Assets._Scripts.Services.ChestOpening;
+using Assets._Scripts.Services.PanelController;
 using Assets._Scripts.Services.Utils;
 using Assets._Scripts.UI.ChestOpening;
 using Assets._Scripts.UI.ChestsField;
@@ -84,6 +85,19 @@ public class ChestTests
         Assert.Equal(1, p.getStatisticChest(CHEST_TYPE.GOLD));
         Assert.Equal(1, p.Player.OpenChestCount);
         Assert.Equal(CHEST_OPENING_CHEST_STATE.IDLE, chestview.state);
+    }
+
+    [Fact]
+    public void closing_the_chest_opening_brings_the_main_view_back()
+    {
+        player(0, 1000, 0);
+        var panels = GameScene.service<PanelControllerService>();
+        GameScene.publish(new OpenChest(CHEST_TYPE.GOLD));
+        Assert.Equal((true, false), (panels.chestopeningview.activeSelf, panels.mainview.activeSelf));
+        showCards();
+        opening.click();
+        Assert.Equal(CHEST_OPENING_CHEST_STATE.CLOSED, chestview.state);
+        Assert.Equal((false, true), (panels.chestopeningview.activeSelf, panels.mainview.activeSelf));
     }
 
     [Fact]
@@ -224,5 +238,19 @@ public class ChestTests
         GameScene.publish(new UseDailyFreeSpinner());
         Assert.True(GameScene.until(() => last<SpinnerAvailableChanged>().available == false));
         Assert.Single(all<SpinnSpinner>());
+    }
+
+    [Fact]
+    public void the_wheel_ticks_for_each_part_it_passes()
+    {
+        player(0, 0, 0);
+        GameScene.publish(new SpinnSpinner(false));
+        var panel = GameScene.view<SpinnerPanel>();
+        panel.spinbutton.startAction();
+        GameScene.run(2);
+        int parts = (int)panel.wheel.localEulerAngles.z / (360 / panel.spinnerparts.Length);
+        Assert.True(parts >= 2 * panel.spinnerparts.Length);
+        Assert.Equal(parts, all<PlaySpinnTickSound>().Count());
+        Assert.Equal(parts, sounds().Count(s => s == "count_cards"));
     }
 }

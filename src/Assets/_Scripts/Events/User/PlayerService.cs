@@ -254,6 +254,7 @@ namespace Assets._Scripts.Events.User
                     break;
                 case VALUE_TYPE.POKAL:
                     _player.Pokal -= value;
+                    calculateArena();
                     this.Publish(new PlayerChangedPokal(_player));
                     break;
 

@@ -71,6 +71,7 @@ namespace Assets._Scripts.Services.ChestOpening
                     strikefield.hide();
                     Publish(new PlayerGetCards(cards));
                     Publish(new ChestOpened(chest.Type));
+                    Publish(new ShowMainView());
                 }
             }).AddTo(Disposer);
 

@@ -212,14 +212,14 @@ namespace Assets._Scripts.Services.StartUp
 
         public SellCardsData getSingleCardForSell(PlayCard card, bool withsell)
         {
-            if (!card.isMaxLevel() || card.Pcard.Amount <= 0)
+            if (!card.isMaxLevel() || card.Pcard.Amount <= card.MaxCardToHoldOnMax)
             {
                 return new SellCardsData(0, 0);
             }
-            int count = card.Pcard.Amount;
+            int count = card.Pcard.Amount - card.MaxCardToHoldOnMax;
             if (withsell)
             {
-                card.Pcard.Amount = 0;
+                card.Pcard.Amount = card.MaxCardToHoldOnMax;
             }
             return new SellCardsData((long)count * sellprice[card.Rarity], count);
         }

@@ -19,7 +19,7 @@ namespace Assets._Scripts.UI.ArenaView
         public ArenaOverViewCardRow[] cardrows;
         public SeasonIconView seasonicon;
 
-        public void SetData(League league, GameObject prefab, int playerarenaid, List<PlayCard> cards)
+        public void SetData(League league, GameObject prefab, League playerarena, List<PlayCard> cards)
         {
             foreach (Transform child in arenaPrefabParent)
             {
@@ -31,7 +31,7 @@ namespace Assets._Scripts.UI.ArenaView
             title.text = league.getLeagueString();
             arenaname.text = league.Namekey;
             trophies.text = string.Format(ScriptLocalization.Arena.unlockatx, league.PokalCountToEnter);
-            currentarena.SetActive(league.Leagueid == playerarenaid);
+            currentarena.SetActive(league == playerarena);
             cardsunlock.SetActive(cards.Count > 0);
             seasonicon.image.gameObject.SetActive(false);
             if (league is Season)
@@ -41,7 +41,7 @@ namespace Assets._Scripts.UI.ArenaView
 
             for (int i = 0; i < cardrows.Length; i++)
             {
-                cardrows[i].Setup(cards, i * 4, playerarenaid);
+                cardrows[i].Setup(cards, i * 4, playerarena.Leagueid);
             }
         }
     }

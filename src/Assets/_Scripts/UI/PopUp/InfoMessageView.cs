@@ -20,7 +20,6 @@ namespace Assets._Scripts.UI.PopUp
             this.type = type;
             this.callback = callback;
             text.text = message;
-            Debug.Log("Info: " + message);
             gameObject.SetActive(true);
             startanim();
         }

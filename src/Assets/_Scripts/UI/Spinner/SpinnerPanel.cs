@@ -13,6 +13,8 @@ namespace Assets._Scripts.UI.Spinner
         public InvokeEventButton spinbutton;
         public GameObject closebutton;
 
+        private int tickpart = -1;
+
         public override void KernelLoaded()
         {
             base.KernelLoaded();
@@ -37,11 +39,23 @@ namespace Assets._Scripts.UI.Spinner
         {
             spinbutton.setClickable(false, false);
             closebutton.SetActive(false);
+            tickpart = 0;
         }
 
         public void endSpinn()
         {
             closebutton.SetActive(true);
+            tickpart = -1;
+        }
+
+        // a tick for each part the wheel passes while it spins
+        private void Update()
+        {
+            int part = tickpart < 0 ? -1 : System.Array.FindIndex(spinnerparts, x => (int)(wheel.localEulerAngles.z % 360) >= x.start && (int)(wheel.localEulerAngles.z % 360) <= x.end);
+            for (; part >= 0 && tickpart != part; tickpart = (tickpart + 1) % spinnerparts.Length)
+            {
+                Publish(new PlaySpinnTickSound());
+            }
         }
     }
 }

@@ -112,7 +112,7 @@ namespace Assets._Scripts.ScrollController
                     
                 }
             }
-            cellView.SetData(_data[id], prefab, pservice.getPlayerArena().Leagueid, cservice.getCardsInArena(_data[id].getArenaId()));
+            cellView.SetData(_data[id], prefab, pservice.getPlayerArena(), cservice.getCardsInArena(_data[id].getArenaId()));
             return cellView;
         }
     }

@@ -51,7 +51,12 @@ namespace Assets._Scripts.UI.Spinner
         // a tick for each part the wheel passes while it spins
         private void Update()
         {
-            int part = tickpart < 0 ? -1 : System.Array.FindIndex(spinnerparts, x => (int)(wheel.localEulerAngles.z % 360) >= x.start && (int)(wheel.localEulerAngles.z % 360) <= x.end);
+            if (tickpart < 0)
+            {
+                return;
+            }
+            int angle = (int)(wheel.localEulerAngles.z % 360);
+            int part = System.Array.FindIndex(spinnerparts, x => angle >= x.start && angle <= x.end);
             for (; part >= 0 && tickpart != part; tickpart = (tickpart + 1) % spinnerparts.Length)
             {
                 Publish(new PlaySpinnTickSound());

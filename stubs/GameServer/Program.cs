@@ -36,7 +36,8 @@ namespace GameServer
         public bool Isgift;
         public string Gifttype;
         public int Giftamount;
-        public bool Claimed;
+        public bool Global;
+        public HashSet<long> ClaimedBy = new HashSet<long>();
         public bool Readed;
         public long Sendtime;
     }
@@ -86,7 +87,7 @@ namespace GameServer
                 case "POST v1/Friend/addfriend": return AddFriend(GetPlayer((long)entity["Userid"]), (string)entity["Friendid"]);
                 case "POST v1/Friend/deletefriend": DeleteFriend(GetPlayer((long)entity["Userid"]), (long)entity["Friendid"]); return null;
                 case "POST v1/Friend/sendgift": return SendGift(GetPlayer((long)entity["Userid"]), (long)entity["Friendid"]);
-                case "GET v1/Messages/getnewmessagecount/#/#": return new { Count = messages.Count(m => m.Touserid == GetPlayer(p[3]).Dbid && !m.Readed) };
+                case "GET v1/Messages/getnewmessagecount/#/#": return new { Count = messages.Count(m => m.Global ? m.Messageid > long.Parse(p[4]) : m.Touserid == GetPlayer(p[3]).Dbid && !m.Readed) };
                 case "POST v1/Messages/claimgift": return ClaimGift((long)entity["Userid"], (long)entity["Fromuserid"], (long)entity["Messageid"]);
                 case "POST v1/Messages/deletemessage": return new { Success = messages.RemoveAll(m => m.Messageid == (long)entity["Messageid"] && m.Touserid == (long)entity["Userid"]) > 0 };
                 case "POST v1/Messages/setmessagereaded/#": GetMessage(long.Parse(p[3])).Readed = true; return null;
@@ -225,10 +226,10 @@ namespace GameServer
             }
             return new
             {
-                messages = messages.Where(m => m.Touserid == me.Dbid).OrderByDescending(m => m.Messageid).Select(m => new
+                messages = messages.Where(m => m.Global || m.Touserid == me.Dbid).OrderByDescending(m => m.Messageid).Select(m => new
                 {
-                    m.Messageid, m.Fromuserid, m.Fromusername, m.Title, m.Text, Global = false, m.Readed,
-                    m.Isgift, m.Gifttype, m.Giftamount, m.Claimed, m.Sendtime
+                    m.Messageid, m.Fromuserid, m.Fromusername, m.Title, m.Text, m.Global, m.Readed,
+                    m.Isgift, m.Gifttype, m.Giftamount, Claimed = m.ClaimedBy.Contains(me.Dbid), m.Sendtime
                 }).ToList()
             };
         }
@@ -236,17 +237,24 @@ namespace GameServer
         object ClaimGift(long userid, long fromuserid, long messageid)
         {
             var message = GetMessage(messageid);
-            if (message.Touserid != userid || message.Fromuserid != fromuserid || !message.Isgift)
+            if (!message.Global && message.Touserid != userid || message.Fromuserid != fromuserid || !message.Isgift)
             {
                 throw new ApiError(400, "No gift " + messageid);
             }
-            if (message.Claimed)
+            if (!message.ClaimedBy.Add(userid))
             {
                 throw new ApiError(400, "Gift already claimed");
             }
-            message.Claimed = true;
             message.Readed = true;
             return new { Type = message.Gifttype, Amount = message.Giftamount };
+        }
+
+        // a message from the system for every player, given at start as <title>:<text>[:<GOLD|GEMS>:<amount>]
+        public void AddGlobal(string option)
+        {
+            var s = option.Split(':');
+            bool gift = s.Length > 2;
+            messages.Add(new Message { Messageid = nextMessageId++, Global = true, Title = s[0], Text = s[1], Isgift = gift, Gifttype = gift ? s[2] : "GOLD", Giftamount = gift ? int.Parse(s[3]) : 0, Sendtime = Now });
         }
 
         object UseSpin(Player me)
@@ -382,6 +390,7 @@ namespace GameServer
                 TournamentStart = now + long.Parse(Option(args, "--tournament-starts-in", "0")),
             };
             server.TournamentEnd = server.TournamentStart + long.Parse(Option(args, "--tournament-length", (3 * 24 * 3600).ToString()));
+            for (int i = 1; i < args.Length; i++) if (args[i - 1] == "--global") server.AddGlobal(args[i]);
             server.AddMember("Anna", 7, 40);
             server.AddMember("Ben", 5, 25);
             server.AddMember("Carla", 3, 8);

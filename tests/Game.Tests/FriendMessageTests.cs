@@ -6,6 +6,7 @@ using Assets._Scripts.Events.Messages;
 using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.ScrollController;
+using Assets._Scripts.Server;
 using Assets._Scripts.Server.Events;
 using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.UI.Friends;
@@ -265,6 +266,49 @@ public class FriendMessageTests
         panel.privatebutton.startAction();
         Assert.Single(messages());
     }
+
+    // The game against a second server holding a global gem gift (id 1) and a plain global message (id 2).
+    static void onGlobalServer(Action test)
+    {
+        int port = freePort();
+        using var server = startServer(port, "--global Gift:For_you:GEMS:50 --global News:Hello");
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", CSSettings.ApiPathMaintenance = "http://127.0.0.1:" + port + "/");
+        try { test(); }
+        finally { Environment.SetEnvironmentVariable("GAME_SERVER_URL", CSSettings.ApiPathMaintenance = Url); server.Kill(); }
+    }
+
+    [Fact]
+    public void global_gem_gift_comes_from_the_system_and_each_player_claims_it_once() => onGlobalServer(() =>
+    {
+        for (int i = 0; i < 2; i++)
+        {
+            var player = start();
+            GameScene.publish(new ShowMessagePanel());
+            wait<MessagesChanged>();
+            GameScene.view<MessagesPopUp>().globalbutton.startAction();
+            Assert.Equal(new[] { ScriptLocalization.Utils.systemmessage, ScriptLocalization.Utils.systemmessage }, messages().Select(c => c.from.text));
+            long gems = player.Player.Gems;
+            messages().Single(c => c.claimbutton.gameObject.activeSelf).claimbutton.startAction();
+            wait<ClaimGiftSuccess>();
+            Assert.Equal(gems + 50, player.Player.Gems);
+            GameScene.publish(new ClaimGift(last<ClaimGiftSuccess>().message));
+            wait<ClaimGiftFailed>();
+            Assert.Equal(gems + 50, player.Player.Gems);
+        }
+    });
+
+    [Fact]
+    public void global_messages_count_as_new_until_they_were_loaded() => onGlobalServer(() =>
+    {
+        boot();
+        Assert.True(GameScene.until(() => last<NewMessageCountChanged>()?.count == 2));
+        GameScene.publish(new ShowMessagePanel());
+        Assert.True(GameScene.until(() => published<MessagesLoadedSuccess>()));
+        GameScene.publish(new Assets._Scripts.Events.SaveGame.SaveGameManuell());
+        boot(keepSave: true);
+        Assert.True(GameScene.until(() => published<NewMessageCountChanged>()));
+        Assert.Equal(0, last<NewMessageCountChanged>().count);
+    });
 
     [Fact]
     public void offline_friends_and_messages_fail_to_load()

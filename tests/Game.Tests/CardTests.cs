@@ -107,7 +107,8 @@ public class CardTests
     public void selling_maxed_cards_keeps_the_max_and_pays_for_the_rest()
     {
         var player = boot().Player;
-        GameScene.publish(new SellMaxedCards());
+        GameScene.tap("menu_CARDS");
+        GameScene.tap("sellmaxed");
         Assert.Equal(INFO_MESSAGE_TYPE.HAVENOMAXCARD, last<ShowInfoMessage>().message);
 
         var icewizard = own(29, 64, 5);
@@ -115,7 +116,7 @@ public class CardTests
         var rare = own(7, 1000, 11);
         var notmax = own(2, 7, 12);
         player.Gold = 0;
-        GameScene.publish(new SellMaxedCards());
+        GameScene.tap("sellmaxed");
         Assert.Equal((20, 5000, 1000, 7), (icewizard.Pcard.Amount, common.Pcard.Amount, rare.Pcard.Amount, notmax.Pcard.Amount));
         Assert.Equal(44 * 2000 + 7 * 2, player.Gold);
         Assert.StartsWith("<size=+20>88014", last<ShowInfoMessage>().message_string);

@@ -781,8 +781,12 @@ namespace Assets._Scripts.Server
 				Execute(() =>
 				{
 					foreach (var m in dto.messages)
+					{
 						if (m.Global && m.Messageid > pService.Player.Last_loaded_global_message_id)
+						{
 							pService.Player.Last_loaded_global_message_id = m.Messageid;
+						}
+					}
 					this.Publish(new MessagesLoadedSuccess(dto.messages));
 
 				});

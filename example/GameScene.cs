@@ -13,7 +13,9 @@ using Assets._Scripts.Events.Shop;
 using Assets._Scripts.Events.Social;
 using Assets._Scripts.Events.StrikeView;
 using Assets._Scripts.Events.User;
+using Assets._Scripts.ScrollController;
 using Assets._Scripts.Services.PanelController;
+using Assets._Scripts.Services.Spinner;
 using Assets._Scripts.UI.ChestsField;
 using Assets._Scripts.UI.Friends;
 using Assets._Scripts.UI.MainPanelViews;
@@ -72,9 +74,18 @@ public static class GameScene
         ("messages", "panel_social", () => new ShowMessagePanel()), ("sellmaxed", "panel_cards", () => new SellMaxedCards()),
         ("freegold", "panel_shop", () => new RequestVideoAd(VIDEOAD_PLACEMENT.FREE_GOLD)), ("skipstrike", "strikefield", () => new SkipStrike()),
         ("cardinfo_close", "panel_card_info", () => new HidePopUpCardInfo()), ("messages_close", "panel_messages", () => new HidePopUpMessages()),
+        ("news_close", "panel_news", () => new HidePopUpNews()), ("prestige_close", "prestige_panel", () => new HidePrestigePanel()),
     }.Concat(Enum.GetValues<SIDE_TYPE>().Select(t => ("social_" + t, "panel_social", (Func<object>)(() => new ShowAchievementAndLeaderBoardUI(t)))))
      .Concat(Enum.GetValues<DECK_SORT_TYPE>().Select(t => ("sort_" + t, "panel_cards", (Func<object>)(() => new SortDeck(t)))))
      .Concat(Enum.GetValues<SHOP_ITEM_TYPE>().Where(t => t != SHOP_ITEM_TYPE.FREE_100_GOLD).Select(t => ("buy_" + t, "panel_shop", (Func<object>)(() => new BuyShopItem(t))))).ToArray();
+
+    // The scene's close buttons that no event closes, by name: the scene object they sit on (by name, or parent/name) and
+    // the one their persistent call (events) hides, a popup through its hide(). The spinner's sits on its closebutton.
+    static readonly (string name, string on, string hides)[] closebuttons = new[]
+    {
+        ("spinner_close", "spinnerview/closebutton", "spinnerview"), ("arenaoverview_close", "ArenaOverViewController/scroller", "ArenaOverViewController/scroller"),
+    }.Concat(new[] { "setting", "statistic", "closeapp", "quest", "cinema", "simplemessage", "tournementpreview", "languages", "playerversion21info",
+        "friendview", "addfriends", "renameuser", "fortune_preview" }.Select(p => (p + "_close", "panel_" + p, "panel_" + p))).ToArray();
 
     // The prefab a GameObject field references (a service instantiates from it), by class and field: its components.
     static readonly Dictionary<string, string[]> fieldprefabs = new()
@@ -136,6 +147,12 @@ public static class GameScene
             add(add(child(scene(on).transform, name), typeof(InvokeEventButton)).gameObject, button);
         foreach (var (name, on, publishes) in eventbuttons)
             ((InvokeEventButton)add(child(scene(on).transform, name), typeof(InvokeEventButton))).events.AddListener(() => publish(publishes()));
+        foreach (var (name, on, hides) in closebuttons)
+            ((InvokeEventButton)add(child(scene(on).transform, name), typeof(InvokeEventButton))).events.AddListener(() =>
+            {
+                if (scene(hides).GetComponent<PopUpPanel>() is PopUpPanel popup) popup.hide();
+                else scene(hides).SetActive(false);
+            });
         var field = view<ChestField>();
         field.swiperight.right = true;
         foreach (var swipe in new[] { field.swipeleft, field.swiperight })
@@ -150,6 +167,8 @@ public static class GameScene
         var controller = service<PanelControllerService>();
         controller.upgradecardview.SetActive(false);
         controller.chestopeningview.SetActive(false);
+        service<SpinnerService>().spinnerview.gameObject.SetActive(false);
+        service<ArenaOverViewController>().scroller.gameObject.SetActive(false);
         foreach (var panel in Object.FindObjectsOfType<IMainViewPanel>(true))
             if (panel != controller.panel_battle) panel.hide();
         foreach (var item in Object.FindObjectsOfType<MenuItem>(true))
@@ -158,8 +177,8 @@ public static class GameScene
             if (!popup.isShowed) popup.gameObject.SetActive(false);
     }
 
-    // A scene object by name, active or not.
-    static GameObject scene(string name) => Object.FindObjectsOfType<GameObject>(true).Single(g => g.name == name);
+    // A scene object by name (or parent/name), active or not.
+    static GameObject scene(string name) => Object.FindObjectsOfType<GameObject>(true).Single(g => g.name == name || g.transform.parent?.name + "/" + g.name == name);
 
     // The player taps a button the scene shows, by name.
     public static void tap(string name) => Object.FindObjectsOfType<OnClickScaler>().Single(b => b.name == name).OnPointerClick(null);

@@ -1,4 +1,5 @@
 using Assets._Scripts.Entities.Chests;
+using Assets._Scripts.Entities.Messages;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Events.ChestOpening;
 using Assets._Scripts.Events.InfoMessage;
@@ -7,6 +8,7 @@ using Assets._Scripts.Events.Log;
 using Assets._Scripts.Events.PanelController;
 using Assets._Scripts.Events.PopUp;
 using Assets._Scripts.Events.Quests;
+using Assets._Scripts.Events.Spinner;
 using Assets._Scripts.Events.Sound;
 using Assets._Scripts.Services.Installer;
 using Assets._Scripts.Services.Log;
@@ -15,9 +17,12 @@ using Assets._Scripts.Services.StartUp;
 using Assets._Scripts.Services.Utils;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.UI.LoadingPanel;
+using Assets._Scripts.ScrollController;
+using Assets._Scripts.UI.ArenaView;
 using Assets._Scripts.UI.MainPanelViews;
 using Assets._Scripts.UI.Menu;
 using Assets._Scripts.UI.PopUp;
+using Assets._Scripts.UI.Spinner;
 using Assets._Scripts.UI.Values;
 using Assets._Scripts.UI.Values.ValueNotificationField;
 using Assets._Scripts.UI.ValueSlider;
@@ -167,10 +172,48 @@ public class FeedbackTests
         Assert.Equal((true, false, false), (panels.mainview.activeSelf, panels.upgradecardview.activeSelf, panels.chestopeningview.activeSelf));
         Assert.Equal(new[] { panels.panel_battle }, all<IMainViewPanel>().Where(p => p.gameObject.activeSelf));
         Assert.DoesNotContain(all<PopUpPanel>(), p => p.gameObject.activeSelf);
+        Assert.False(GameScene.view<SpinnerPanel>().gameObject.activeSelf || GameScene.service<ArenaOverViewController>().scroller.gameObject.activeSelf);
         Assert.Equal(MAIN_MENU_TYPE.BATTLE, all<MenuItem>().Single(i => i.selected.activeSelf).type);
         GameScene.tap("menu_EVENTS");
         ((PanelEvents)panels.panel_events).reloadbutton.startAction();
         Assert.True(published<Assets._Scripts.Events.Tournements.ReloadTournament>());
+    }
+
+    [Fact]
+    public void close_buttons_hide_the_spinner_the_arena_overview_and_each_popup()
+    {
+        var pservice = boot();
+        var shows = new (Action show, string close)[]
+        {
+            (() => GameScene.tap("settings"), "setting_close"), (() => GameScene.tap("statistics"), "statistic_close"),
+            (() => GameScene.publish(new ShowCloseAppPanel()), "closeapp_close"), (() => GameScene.tap("quests"), "quest_close"),
+            (() => GameScene.tap("cinema"), "cinema_close"), (() => GameScene.tap("news"), "news_close"), (() => GameScene.tap("prestige"), "prestige_close"),
+            (() => GameScene.publish(new Assets._Scripts.Events.Messages.ShowSimpleMessagePanel(new Message(new Assets._Scripts.Server.Messages.MessageDto { Title = "t", Text = "x" }))), "simplemessage_close"),
+            (() => GameScene.publish(new ShowTournementPreviewPanel(Chest.create(CHEST_TYPE.TOURNEMENT500_1ST, 1))), "tournementpreview_close"),
+            (() => GameScene.publish(new ShowLanguagePanel()), "languages_close"), (() => GameScene.publish(new ShowPlayerVersion21PopUp()), "playerversion21info_close"),
+            (() => GameScene.publish(new ShowFortunePreviewPanel(pservice.getFortuneChestCards(), Chest.create(CHEST_TYPE.FORTUNE, 1))), "fortune_preview_close"),
+            (() => GameScene.publish(new ShowFriendViewPanel(new Assets._Scripts.Server.Models.Friends.FriendDto())), "friendview_close"),
+            (() => { GameScene.tap("menu_SOCIAL"); GameScene.tap("addfriend"); }, "addfriends_close"), (() => GameScene.tap("renameuser"), "renameuser_close"),
+        };
+        foreach (var (show, close) in shows)
+        {
+            show();
+            var popup = all<PopUpPanel>().Single(p => p.gameObject.activeSelf);
+            GameScene.tap(close);
+            Assert.False(popup.gameObject.activeSelf || popup.isShowed, close);
+        }
+        var spinner = GameScene.view<SpinnerPanel>();
+        GameScene.publish(new SpinnSpinner(true));
+        GameScene.tap("spinbutton");
+        Assert.False(spinner.closebutton.activeInHierarchy);
+        GameScene.run(2);
+        GameScene.tap("spinner_close");
+        Assert.False(spinner.gameObject.activeSelf);
+        var overview = GameScene.service<ArenaOverViewController>().scroller.gameObject;
+        GameScene.tap(GameScene.view<ArenaField>().gameObject.GetComponentInChildren<InvokeEventButton>().name);
+        Assert.True(overview.activeSelf);
+        GameScene.tap("arenaoverview_close");
+        Assert.False(overview.activeSelf);
     }
 
     [Fact]

@@ -148,11 +148,14 @@ public static class GameScene
         foreach (var (name, on, publishes) in eventbuttons)
             ((InvokeEventButton)add(child(scene(on).transform, name), typeof(InvokeEventButton))).events.AddListener(() => publish(publishes()));
         foreach (var (name, on, hides) in closebuttons)
+        {
+            var view = scene(hides);
             ((InvokeEventButton)add(child(scene(on).transform, name), typeof(InvokeEventButton))).events.AddListener(() =>
             {
-                if (scene(hides).GetComponent<PopUpPanel>() is PopUpPanel popup) popup.hide();
-                else scene(hides).SetActive(false);
+                if (view.GetComponent<PopUpPanel>() is PopUpPanel popup) popup.hide();
+                else view.SetActive(false);
             });
+        }
         var field = view<ChestField>();
         field.swiperight.right = true;
         foreach (var swipe in new[] { field.swipeleft, field.swiperight })

@@ -49,6 +49,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public static int Abs(int i) { return Math.Abs(i); }
+        public static float Abs(float f) { return Math.Abs(f); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
         public static int Min(int a, int b) { return a < b ? a : b; }

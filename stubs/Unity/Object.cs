@@ -171,6 +171,8 @@ namespace UnityEngine
             c.Advance();
             return c;
         }
+
+        public void StopAllCoroutines() { foreach (var c in coroutines.ToArray()) c.Stop(); }
     }
 
     static class Lifecycle

@@ -80,6 +80,12 @@ public class CardTests
         Assert.Equal(2, items.Count);
         Assert.Contains("+", items[0].attributevalue.text);
         Assert.True(published<PlayShowAttributeItemSound>());
+
+        var freeze = own(32, 2, 1); // its upgrade takes all its cards; the freeze gains 0.3 s
+        player.Gold = 100000;
+        GameScene.publish(new SetupUpgradeCard(freeze));
+        GameScene.run(3);
+        Assert.Contains(UnityEngine.Object.FindObjectsOfType<CardAttributeItemView>(), v => v.attributevalue.text == "4.3sec <color=#00ff00>+0.3sec</color>");
     }
 
     [Fact]

@@ -128,6 +128,13 @@ public class FriendMessageTests
         Assert.Equal("Finn", friends().Single().tname.text);
         Assert.True(shown(INFO_MESSAGE_TYPE.DELETEFRIENDSUCCESS));
         Assert.Equal(new[] { "Finn" }, friendsOnServer(me));
+
+        friends().Single().selectbutton.startAction();
+        Environment.SetEnvironmentVariable("GAME_ONLINE", "0");
+        try { view.deletebutton.startAction(); }
+        finally { Environment.SetEnvironmentVariable("GAME_ONLINE", null); }
+        Assert.Equal("Finn", friends().Single().tname.text);
+        Assert.True(shown(INFO_MESSAGE_TYPE.DELETEFRIENDFAILED));
     }
 
     [Fact]

@@ -50,7 +50,7 @@ public class SaveSocialTests
     }
 
     [Fact]
-    public void damaged_save_is_deleted_and_a_new_player_made()
+    public void damaged_save_falls_back_to_the_backup_then_to_a_new_player()
     {
         var player = boot().Player;
         player.Gold = 555;
@@ -58,10 +58,13 @@ public class SaveSocialTests
         Assert.Equal(555, lokal.Load().Gold);
         var file = Directory.GetFiles(Application.persistentDataPath, "*.dat").Single();
         File.WriteAllText(file, "damaged");
+        Assert.Equal(555, boot(keepSave: true).Player.Gold);
+        var files = Directory.GetFiles(Application.persistentDataPath, "*.dat", SearchOption.AllDirectories);
+        foreach (var f in files) File.WriteAllText(f, "damaged");
         var again = boot(keepSave: true).Player;
         Assert.NotEqual(555, again.Gold);
         Assert.Equal(StaticValues.maxQuestAvailable, again.Quests.Count);
-        Assert.NotEqual("damaged", File.Exists(file) ? File.ReadAllText(file) : null);
+        Assert.All(files, f => Assert.NotEqual("damaged", File.Exists(f) ? File.ReadAllText(f) : null));
     }
 
     [Fact]

@@ -106,10 +106,15 @@ public class StartTests
     public void chest_opener_splits_the_chest_into_its_card_count()
     {
         boot();
-        var chest = Chest.create(CHEST_TYPE.GOLD, 1);
-        var cards = ChestOpener.openChest(chest);
-        var rewards = cards.Select(c => c.Rewardcard).ToList();
-        Assert.Equal(chest.getCardCount(), rewards.Where(c => c.card.CardType != CARD_TYPE.GOLD && c.card.CardType != CARD_TYPE.GEMS).Sum(c => c.Value));
-        Assert.Equal(chest.getGold(), rewards.Where(c => c.card.CardType == CARD_TYPE.GOLD).Sum(c => c.Value));
+        var few = Chest.create(CHEST_TYPE.WOODEN, 0);
+        few.Data.different_cards = 8; // more kinds of card than its 3 cards, one of them rare
+        few.Data.rare = 0.34f;
+        foreach (var chest in new[] { Chest.create(CHEST_TYPE.GOLD, 1), few })
+        {
+            var cards = ChestOpener.openChest(chest);
+            var rewards = cards.Select(c => c.Rewardcard).ToList();
+            Assert.Equal(chest.getCardCount(), rewards.Where(c => c.card.CardType != CARD_TYPE.GOLD && c.card.CardType != CARD_TYPE.GEMS).Sum(c => c.Value));
+            Assert.Equal(chest.getGold(), rewards.Where(c => c.card.CardType == CARD_TYPE.GOLD).Sum(c => c.Value));
+        }
     }
 }

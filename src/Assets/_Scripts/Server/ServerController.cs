@@ -182,7 +182,7 @@ namespace Assets._Scripts.Server
 					}
 				}
 				else {
-					this.Publish<AddFriendFailed>(new AddFriendFailed());
+					deleteFriendFailed(_.friend);
 				}
 
 			}).AddTo(Disposer);
@@ -369,13 +369,13 @@ namespace Assets._Scripts.Server
 						}
 						else
 						{
-							new MessageDeleteFailed(_.message);
+							this.Publish<MessageDeleteFailed>(new MessageDeleteFailed(_.message));
 
 						}
 					}
 					else
 					{
-						new MessageDeleteFailed(_.message);
+						this.Publish<MessageDeleteFailed>(new MessageDeleteFailed(_.message));
 
 					}
 				}).AddTo(Disposer);
@@ -625,9 +625,9 @@ namespace Assets._Scripts.Server
 
 		private void addFriend(string friendid)
 		{
-			friendid = friendid.Substring(1);
 			try
 			{
+				friendid = friendid.Substring(1);
 				long checkedid = Convert.ToInt64(friendid);
 				if (OnlineService.DBuserID != checkedid)
 				{
@@ -856,7 +856,7 @@ namespace Assets._Scripts.Server
 					else
 					{
 						this.Publish<ShowInfoMessage>(new ShowInfoMessage(ResponseCodeTranslation.SendGiftResponseTranslation(outdto.Response)));
-						this.Publish(new SendGiftSuccess(friend));
+						this.Publish(new SendGiftFailed(friend));
 
 					}
 				});

@@ -35,34 +35,34 @@ namespace Assets._Scripts.Services
         {
             OnEvent<ShowTournamentPanel>().Subscribe(_ => {
                 load();
-            });
+            }).AddTo(Disposer);
             OnEvent<ReloadTournament>().Subscribe(_ => {
                 reload();
-            });
+            }).AddTo(Disposer);
             OnEvent<TournamentLoadedFailed>().Subscribe(_ => {
                 loadFailed();
-            });
+            }).AddTo(Disposer);
             OnEvent<TournamentLoadedSuccess>().Subscribe(evt => {
                 loadSuccess(evt.tournament,evt.reload);
-            });
+            }).AddTo(Disposer);
             OnEvent<TimeTick>().Subscribe(_ => {
                 tournamentTickTime(this.currentTournament);
-            });
+            }).AddTo(Disposer);
             OnEvent<JoinTournamentFailed>().Subscribe(evt => {
                 pservice.getValue(evt.tournament.Joincost.Type, evt.tournament.Joincost.Value, false);
                 eventpanel.joinedStateChanges(currentTournament, false);
-            });
+            }).AddTo(Disposer);
             OnEvent<JoinTournamentSuccess>().Subscribe(_ => {
                 eventpanel.joinedStateChanges(currentTournament, true);
                 Publish(new ReloadTournament());
-            });
+            }).AddTo(Disposer);
             OnEvent<ShowSendCardsToTournament>().Subscribe(evt => {
                 eventpanel.showSendCardsToTournament(evt.tournament);
-            });
+            }).AddTo(Disposer);
             OnEvent<CloseSendCardsToTournament>().Subscribe(evt =>
             {
                 eventpanel.closeSendCardsToTournament(evt.tournament);
-            });
+            }).AddTo(Disposer);
             OnEvent<SendCardsToTournament>().Subscribe(evt => {
                 //UI Change
                 evt.tournament.Playcard.Pcard.Amount -= evt.count;
@@ -70,12 +70,12 @@ namespace Assets._Scripts.Services
                 evt.tournament.Myselfmember.RankingSafe = false;
                 eventpanel.reloadSendCardsToTournament(evt.tournament);
                 Publish(new RefreshTournamentMemberScroller());
-            });
+            }).AddTo(Disposer);
 
             OnEvent<SendCardToTournamentSuccess>().Subscribe(evt => {
                 eventpanel.showSendCardsToTournament(evt.tournament);
                 eventpanel.sendCardsToTournamentCallback(evt.tournament,evt.count, true);
-            });
+            }).AddTo(Disposer);
 
             OnEvent<SendCardToTournamentFailed>().Subscribe(evt => {
                 //Failed Change Back Changes
@@ -86,7 +86,7 @@ namespace Assets._Scripts.Services
                 eventpanel.reloadSendCardsToTournament(evt.tournament);
                 Publish(new RefreshTournamentMemberScroller());
                 Publish(new ReloadTournament());
-            });
+            }).AddTo(Disposer);
         }
 
         void reload()

@@ -190,7 +190,7 @@ namespace Assets._Scripts.Events.Sound
             openchestssound.Add(CHEST_TYPE.SUPERMAGICAL, epic);
             openchestssound.Add(CHEST_TYPE.LEGENDARY, magical);
             openchestssound.Add(CHEST_TYPE.DRAFT, silver);
-            openchestssound.Add(CHEST_TYPE.CROWN, gold);
+            openchestssound.Add(CHEST_TYPE.CROWN, crown);
             openchestssound.Add(CHEST_TYPE.LIGHTENING, wooden);
             openchestssound.Add(CHEST_TYPE.LKINGCHEST, kingsChest);
             openchestssound.Add(CHEST_TYPE.KINGCHEST, kingsChest);

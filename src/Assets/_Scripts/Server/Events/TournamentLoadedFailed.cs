@@ -2,7 +2,7 @@ namespace Assets._Scripts.Server.Events
 {
     internal class TournamentLoadedFailed
     {
-        private bool reload;
+        public bool reload;
 
         public TournamentLoadedFailed(bool reload = false)
         {

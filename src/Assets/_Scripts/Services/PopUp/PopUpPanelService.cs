@@ -132,7 +132,8 @@ namespace Assets._Scripts.Services.PopUp
                     {
                         Publish(new ShowRateAppPanel());
                     }
-                });
+                })
+                .AddTo(Disposer);
 
             this.OnEvent<ShowNewsPanel>()
                 .Subscribe(a =>

@@ -64,6 +64,7 @@ namespace Assets._Scripts.UI.Cards
                 Destroy(view.gameObject);
             }
             attributeviews.Clear();
+            StopAllCoroutines();
             StartCoroutine(showAttributes(card.Attributes.Where(x => x.isVisible && x.getValueAsStringWithChangesFromLastLevel() != string.Empty).ToList()));
         }
 

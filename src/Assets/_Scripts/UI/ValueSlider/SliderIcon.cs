@@ -22,7 +22,7 @@ namespace Assets._Scripts.UI.ValueSlider
             Observable.Timer(TimeSpan.FromSeconds(0.5)).Subscribe(Time =>
             {
                 animator.SetBool("jump", iconjump);
-            });
+            }).AddTo(Disposer);
         }
     }
 }

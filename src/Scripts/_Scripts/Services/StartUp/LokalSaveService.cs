@@ -87,16 +87,19 @@ namespace Assets._Scripts.Services.StartUp {
                     {
                         file.Close();
                     }
-                    LokalSaveService.DeleteFile();
+                    LokalSaveService.DeleteFile(filepath);
+                    if (!File.Exists(filepath))
+                    {
+                        return Load();
+                    }
                 }
             }
             return null;
         }
 
-        public static void DeleteFile() {
+        public static void DeleteFile(string filepath) {
             try
             {
-                string filepath = Application.persistentDataPath + "/" + Md5.encrypt(VersionService.BUNDLE_IDENTIFIER) + ".dat";
                 File.Delete(filepath);
             }
             catch (Exception)

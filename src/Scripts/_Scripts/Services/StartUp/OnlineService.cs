@@ -126,15 +126,14 @@ namespace Assets._Scripts.Services.StartUp {
 
         public bool checkLoginWithActionAfterRelog(Action actionafterloginsuccess, Action actionafterloginfailed)
         {
-            this.actionafterloginsuccess = actionafterloginsuccess;
-            this.actionafterloginfailed = actionafterloginfailed;
-
             if (isLogin)
             {
                 return true;
             }
             else
             {
+                this.actionafterloginsuccess = actionafterloginsuccess;
+                this.actionafterloginfailed = actionafterloginfailed;
                 if (isMaintenance)
                 {
                     this.Publish(new ShowMaintenancePanel());

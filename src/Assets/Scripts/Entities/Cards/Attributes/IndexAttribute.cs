@@ -22,7 +22,7 @@ namespace Assets._Scripts.Entities.Cards.Attributes
 
             if (lastlevel > 0)
             {
-                return getStringValue((int)card.Pcard.Level, lastlevel);
+                return getStringValue((int)card.Pcard.Level, lastlevel, true);
             }
 
             return string.Empty;
@@ -33,36 +33,36 @@ namespace Assets._Scripts.Entities.Cards.Attributes
             return getStringValue((int)card.Pcard.Level, (int)card.Pcard.Level + 1);
         }
 
-        private string getStringValue(int currentlevel, int nextlevel)
+        private string getStringValue(int currentlevel, int nextlevel, bool skipCheckCanUpgrade = false)
         {
-            int currentAttribute = 0;
-            int nextAttribute = 0;
+            float currentAttribute = 0;
+            float nextAttribute = 0;
 
             switch (attributetype)
             {
                 case CARD_ATTRIBUTE.FREEZEDURATIONINDEX:
                 {
-                    currentAttribute = StaticValues.freezedurationindex[value][currentlevel] / 1000;
+                    currentAttribute = StaticValues.freezedurationindex[value][currentlevel] / 1000f;
 
-                    if (!card.canUpgrade())
+                    if (!card.canUpgrade() && !skipCheckCanUpgrade)
                     {
                         return toTime(currentAttribute);
                     }
 
-                    nextAttribute = StaticValues.freezedurationindex[value][nextlevel] / 1000;
+                    nextAttribute = StaticValues.freezedurationindex[value][nextlevel] / 1000f;
                     return toTime(currentAttribute) + " <color=#00ff00>+" + toTime(Mathf.Abs(nextAttribute - currentAttribute)) + "</color>";
                 }
 
                 case CARD_ATTRIBUTE.DURATIONINDEX:
                 {
-                    currentAttribute = StaticValues.durationindex[value][currentlevel] / 1000;
+                    currentAttribute = StaticValues.durationindex[value][currentlevel] / 1000f;
 
-                    if (!card.canUpgrade())
+                    if (!card.canUpgrade() && !skipCheckCanUpgrade)
                     {
                         return toTime(currentAttribute);
                     }
 
-                    nextAttribute = StaticValues.durationindex[value][nextlevel] / 1000;
+                    nextAttribute = StaticValues.durationindex[value][nextlevel] / 1000f;
                     return toTime(currentAttribute) + " <color=#00ff00>+" + toTime(Mathf.Abs(nextAttribute - currentAttribute)) + "</color>";
                 }
 
@@ -79,7 +79,7 @@ namespace Assets._Scripts.Entities.Cards.Attributes
                 {
                     currentAttribute = StaticValues.levelindex[value][currentlevel];
 
-                    if (!card.canUpgrade())
+                    if (!card.canUpgrade() && !skipCheckCanUpgrade)
                     {
                         return currentAttribute.ToString();
                     }
@@ -93,7 +93,7 @@ namespace Assets._Scripts.Entities.Cards.Attributes
                 {
                     currentAttribute = StaticValues.healingamountindex[value][currentlevel];
 
-                    if (!card.canUpgrade())
+                    if (!card.canUpgrade() && !skipCheckCanUpgrade)
                     {
                         return toSecondDuration(currentAttribute);
                     }
@@ -107,14 +107,14 @@ namespace Assets._Scripts.Entities.Cards.Attributes
             }
         }
 
-        public string toTime(int value)
+        public string toTime(float value)
         {
-            return value.ToString("#.#") + "sec";
+            return value.ToString("0.#") + "sec";
         }
 
-        public string toSecondDuration(int value)
+        public string toSecondDuration(float value)
         {
-            return value.ToString("#.#") + "/sec";
+            return value.ToString("0.#") + "/sec";
         }
     }
 }

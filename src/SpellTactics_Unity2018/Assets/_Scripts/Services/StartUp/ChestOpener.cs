@@ -161,19 +161,19 @@ namespace Assets._Scripts.Services.StartUp
                     {
                         count_legend += 1;
                     }
-                    else if (common_safe_cards > 0)
+                    else if (count_commons < common_safe_cards)
                     {
                         count_commons += 1;
                     }
-                    else if (rare_safe_cards > 0)
+                    else if (count_rare < rare_safe_cards)
                     {
                         count_rare += 1;
                     }
-                    else if (epic_safe_cards > 0)
+                    else if (count_epic < epic_safe_cards)
                     {
                         count_epic += 1;
                     }
-                    else if (legendary_safe_cards > 0)
+                    else if (count_legend < legendary_safe_cards)
                     {
                         count_legend += 1;
                     }

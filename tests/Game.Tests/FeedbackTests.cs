@@ -176,7 +176,7 @@ public class FeedbackTests
         Assert.Equal(MAIN_MENU_TYPE.BATTLE, all<MenuItem>().Single(i => i.selected.activeSelf).type);
         GameScene.tap("menu_EVENTS");
         ((PanelEvents)panels.panel_events).reloadbutton.startAction();
-        Assert.True(published<Assets._Scripts.Events.Tournements.ReloadTournament>());
+        Assert.True(published<Assets._Scripts.Events.Tournaments.ReloadTournament>());
     }
 
     [Fact]
@@ -383,7 +383,7 @@ public class FeedbackTests
         Input.keysDown.Add(KeyCode.Space);
         GameScene.run(0.1f);
         Assert.Equal("Game", SceneManager.GetActiveScene().name);
-        make<EnhancedScollerDemos.MainMenu.MainMenu>().SceneButton_OnClick("Selection");
+        make<EnhancedScrollerDemos.MainMenu.MainMenu>().SceneButton_OnClick("Selection");
         Assert.Equal("Selection", SceneManager.GetActiveScene().name);
         make<EnhancedScrollerDemos.MainMenu.ReturnToMainMenu>().ReturnToMainMenuButton_OnClick();
         Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);

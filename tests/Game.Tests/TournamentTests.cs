@@ -4,7 +4,6 @@ using Assets._Scripts.Entities.Tournaments;
 using Assets._Scripts.Events.InfoMessage;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.Events.Tournaments;
-using Assets._Scripts.Events.Tournements;
 using Assets._Scripts.ScrollController;
 using Assets._Scripts.Server.Events;
 using Assets._Scripts.Services.PanelController;

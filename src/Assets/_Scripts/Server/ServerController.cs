@@ -13,7 +13,6 @@ namespace Assets._Scripts.Server
 	using Assets._Scripts.Events.Online;
 	using Assets._Scripts.Events.Spinner;
 	using Assets._Scripts.Events.Tournaments;
-	using Assets._Scripts.Events.Tournements;
 	using Assets._Scripts.Events.User;
 	using Assets._Scripts.Server;
 	using Assets._Scripts.Server.Events;

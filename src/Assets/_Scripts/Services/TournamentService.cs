@@ -2,7 +2,6 @@ using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Entities.Tournaments;
 using Assets._Scripts.Events.Time;
 using Assets._Scripts.Events.Tournaments;
-using Assets._Scripts.Events.Tournements;
 using Assets._Scripts.Events.User;
 using Assets._Scripts.Server.Events;
 using Assets._Scripts.Server.Models.Tournament;

@@ -1,12 +1,11 @@
 using Assets._Scripts.Entities.Arena;
 using Assets._Scripts.Events.ArenaView;
-using Assets._Scripts.UI.ArenaField;
 using I2.Loc;
 using UnityEngine;
 using uFrame.Kernel;
 using UnityEngine.Events;
 
-namespace Assets._Scripts.UI.ArenaField
+namespace Assets._Scripts.UI.ArenaView
 {
     class ArenaView : uFrameComponent
     {

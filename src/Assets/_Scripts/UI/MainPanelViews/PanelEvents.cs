@@ -2,7 +2,6 @@ using System;
 using Assets._Scripts.Entities.Enums;
 using Assets._Scripts.Entities.Tournaments;
 using Assets._Scripts.Events.Tournaments;
-using Assets._Scripts.Events.Tournements;
 using Assets._Scripts.Events.User;
 using I2.Loc;
 using TMPro;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Assets._Scripts.Events.Tournements
+namespace Assets._Scripts.Events.Tournaments
 {
 	internal class ShowTournamentPanel
 	{

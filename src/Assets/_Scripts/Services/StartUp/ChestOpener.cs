@@ -29,28 +29,26 @@ namespace Assets._Scripts.Services.StartUp
             {
                 return fc;
             }
-            Dictionary<int, ChestCard> randomized_reward_cards1 = new Dictionary<int, ChestCard>();
-            Dictionary<int, ChestCard> randomized_reward_cards2 = new Dictionary<int, ChestCard>();
-            Dictionary<int, ChestCard> randomized_reward_cards3 = new Dictionary<int, ChestCard>();
-            Dictionary<int, ChestCard> randomized_reward_cards4 = new Dictionary<int, ChestCard>();
-            Dictionary<int, ChestCard> randomized_reward_cards5 = new Dictionary<int, ChestCard>();
-            int different_cards = chest.Different_cards;
-
-            int leftcards = different_cards;
+            Dictionary<int, ChestCard> resource_reward_cards = new Dictionary<int, ChestCard>();
+            Dictionary<int, ChestCard> common_reward_cards = new Dictionary<int, ChestCard>();
+            Dictionary<int, ChestCard> rare_reward_cards = new Dictionary<int, ChestCard>();
+            Dictionary<int, ChestCard> epic_reward_cards = new Dictionary<int, ChestCard>();
+            Dictionary<int, ChestCard> legendary_reward_cards = new Dictionary<int, ChestCard>();
+            int leftcards = chest.Different_cards;
 
             int cardcounts = chest.getCardCount();
             int gold = chest.getGold();
             if (gold > 0)
             {
                 SingleChestCard gold_card = new SingleChestCard(cservice.getResscourceCardByType(CARD_TYPE.GOLD), gold);
-                randomized_reward_cards1.Add(0, gold_card);
+                resource_reward_cards.Add(0, gold_card);
                 leftcards -= 1;
             }
             int gems = chest.getGems();
             if (gems > 0)
             {
                 SingleChestCard gem_card = new SingleChestCard(cservice.getResscourceCardByType(CARD_TYPE.GEMS), gems);
-                randomized_reward_cards1.Add(1, gem_card);
+                resource_reward_cards.Add(1, gem_card);
             }
 
             int count_commons = 0;
@@ -213,114 +211,114 @@ namespace Assets._Scripts.Services.StartUp
             {
                 List<PlayCard> commons = cservice.getAllAvailableCardsForArenaByRarity(CARD_RARITY.COMMON).OrderBy(a => Guid.NewGuid()).Take((count_commons * faktor)).ToList();
 
-                int[] common_nulls = SplittIntToInts(common_safe_cards, count_commons);
+                int[] common_amounts = SplittIntToInts(common_safe_cards, count_commons);
                 for (int i = 0; i < count_commons; i++)
                 {
-                    ChestCard cout = null;
+                    ChestCard chest_card = null;
                     if (chest.IsDraft)
                     {
-                        SingleChestCard x1 = new SingleChestCard(commons[i + i], common_nulls[i]);
+                        SingleChestCard x1 = new SingleChestCard(commons[i + i], common_amounts[i]);
 
-                        SingleChestCard x2 = new SingleChestCard(commons[i + i + 1], common_nulls[i]);
+                        SingleChestCard x2 = new SingleChestCard(commons[i + i + 1], common_amounts[i]);
 
-                        cout = new MultiChestCard(x1, x2, common_nulls[i]);
+                        chest_card = new MultiChestCard(x1, x2, common_amounts[i]);
                     }
                     else
                     {
-                        cout = new SingleChestCard(commons[i], common_nulls[i]);
+                        chest_card = new SingleChestCard(commons[i], common_amounts[i]);
                     }
-                    randomized_reward_cards2.Add(commons[i].Id, cout);
+                    common_reward_cards.Add(commons[i].Id, chest_card);
                 }
             }
             if (count_rare > 0)
             {
                 List<PlayCard> rares = cservice.getAllAvailableCardsForArenaByRarity(CARD_RARITY.RARE).OrderBy(a => Guid.NewGuid()).Take((count_rare * faktor)).ToList();
-                int[] rare_nulls = SplittIntToInts(rare_safe_cards, count_rare);
+                int[] rare_amounts = SplittIntToInts(rare_safe_cards, count_rare);
                 for (int i = 0; i < count_rare; i++)
                 {
-                    ChestCard cout = null;
+                    ChestCard chest_card = null;
 
                     if (chest.IsDraft)
                     {
-                        SingleChestCard x1 = new SingleChestCard(rares[i + i], rare_nulls[i]);
-                        SingleChestCard x2 = new SingleChestCard(rares[i + i + 1], rare_nulls[i]);
+                        SingleChestCard x1 = new SingleChestCard(rares[i + i], rare_amounts[i]);
+                        SingleChestCard x2 = new SingleChestCard(rares[i + i + 1], rare_amounts[i]);
 
-                        cout = new MultiChestCard(x1, x2, rare_nulls[i]);
+                        chest_card = new MultiChestCard(x1, x2, rare_amounts[i]);
                     }
                     else if (!(chest is FortuneChest))
                     {
-                        cout = new SingleChestCard(rares[i], rare_nulls[i]);
+                        chest_card = new SingleChestCard(rares[i], rare_amounts[i]);
                     }
                     else
                     {
-                        cout = new SingleChestCard(rares[i], rare_safe_cards);
+                        chest_card = new SingleChestCard(rares[i], rare_safe_cards);
                     }
 
-                    randomized_reward_cards3.Add(rares[i].Id, cout);
+                    rare_reward_cards.Add(rares[i].Id, chest_card);
                 }
             }
             if (count_epic > 0)
             {
                 List<PlayCard> epics = cservice.getAllAvailableCardsForArenaByRarity(CARD_RARITY.EPIC).OrderBy(a => Guid.NewGuid()).Take((count_epic * faktor)).ToList();
-                int[] epic_nulls = SplittIntToInts(epic_safe_cards, count_epic);
+                int[] epic_amounts = SplittIntToInts(epic_safe_cards, count_epic);
                 for (int i = 0; i < count_epic; i++)
                 {
-                    ChestCard cout = null;
+                    ChestCard chest_card = null;
                     if (chest.IsDraft)
                     {
-                        SingleChestCard x1 = new SingleChestCard(epics[i + i], epic_nulls[i]);
+                        SingleChestCard x1 = new SingleChestCard(epics[i + i], epic_amounts[i]);
 
-                        SingleChestCard x2 = new SingleChestCard(epics[i + i + 1], epic_nulls[i]);
+                        SingleChestCard x2 = new SingleChestCard(epics[i + i + 1], epic_amounts[i]);
 
-                        cout = new MultiChestCard(x1, x2, epic_nulls[i]);
+                        chest_card = new MultiChestCard(x1, x2, epic_amounts[i]);
                     }
                     else if (!(chest is FortuneChest))
                     {
-                        cout = new SingleChestCard(epics[i], epic_nulls[i]);
+                        chest_card = new SingleChestCard(epics[i], epic_amounts[i]);
                     }
                     else
                     {
-                        cout = new SingleChestCard(epics[i], epic_safe_cards);
+                        chest_card = new SingleChestCard(epics[i], epic_safe_cards);
                     }
-                    randomized_reward_cards4.Add(epics[i].Id, cout);
+                    epic_reward_cards.Add(epics[i].Id, chest_card);
                 }
             }
             if (count_legend > 0)
             {
                 List<PlayCard> legends = cservice.getAllAvailableCardsForArenaByRarity(CARD_RARITY.LEGENDARY).OrderBy(a => Guid.NewGuid()).Take((count_legend * faktor)).ToList();
-                int[] legend_nulls = SplittIntToInts(legendary_safe_cards, count_legend);
+                int[] legend_amounts = SplittIntToInts(legendary_safe_cards, count_legend);
                 for (int i = 0; i < count_legend; i++)
                 {
-                    ChestCard cout = null;
+                    ChestCard chest_card = null;
                     if (chest.IsDraft)
                     {
-                        SingleChestCard x1 = new SingleChestCard(legends[i + i], legend_nulls[i]);
+                        SingleChestCard x1 = new SingleChestCard(legends[i + i], legend_amounts[i]);
 
-                        SingleChestCard x2 = new SingleChestCard(legends[i + i + 1], legend_nulls[i]);
+                        SingleChestCard x2 = new SingleChestCard(legends[i + i + 1], legend_amounts[i]);
 
-                        cout = new MultiChestCard(x1, x2, legend_nulls[i]);
+                        chest_card = new MultiChestCard(x1, x2, legend_amounts[i]);
                     }
                     else
                     {
-                        cout = new SingleChestCard(legends[i], legend_nulls[i]);
+                        chest_card = new SingleChestCard(legends[i], legend_amounts[i]);
                     }
-                    randomized_reward_cards5.Add(legends[i].Id, cout);
+                    legendary_reward_cards.Add(legends[i].Id, chest_card);
                 }
             }
 
-            cards.AddRange(randomized_reward_cards1.Select(x => x.Value).ToList());
-            List<ChestCard> rres = new List<ChestCard>();
-            rres.AddRange(randomized_reward_cards2.Select(x => x.Value).ToList());
-            rres.AddRange(randomized_reward_cards3.Select(x => x.Value).ToList());
-            rres.AddRange(randomized_reward_cards4.Select(x => x.Value).ToList());
-            Utils.ShuffleList.Shuffle(rres);
-            int shufeliste = rres.Count();
-            for (int i = 0; i < shufeliste; i++)
+            cards.AddRange(resource_reward_cards.Select(x => x.Value).ToList());
+            List<ChestCard> shuffled_cards = new List<ChestCard>();
+            shuffled_cards.AddRange(common_reward_cards.Select(x => x.Value).ToList());
+            shuffled_cards.AddRange(rare_reward_cards.Select(x => x.Value).ToList());
+            shuffled_cards.AddRange(epic_reward_cards.Select(x => x.Value).ToList());
+            Utils.ShuffleList.Shuffle(shuffled_cards);
+            int shuffled_count = shuffled_cards.Count();
+            for (int i = 0; i < shuffled_count; i++)
             {
-                cards.Add(rres[i]);
+                cards.Add(shuffled_cards[i]);
             }
 
-            cards.AddRange(randomized_reward_cards5.Select(x => x.Value).ToList());
+            cards.AddRange(legendary_reward_cards.Select(x => x.Value).ToList());
 
             return cards;
         }
@@ -409,10 +407,9 @@ namespace Assets._Scripts.Services.StartUp
                 {
                     if (UnityEngine.Random.Range(0, 1000) > (fortune_cards * fortune_card_faktor) && !havesafefortune)
                     {
-                        PlayCard pc = cservice.changeFortuneCard(rewardcard, used_cards_not_use_again);
-                        usingcard = pc;
-                        used_cards_not_use_again.Add(pc);
-                        fortune_card_faktor += (900);
+                        usingcard = cservice.changeFortuneCard(rewardcard, used_cards_not_use_again);
+                        used_cards_not_use_again.Add(usingcard);
+                        fortune_card_faktor += 900;
                     }
                     else
                     {
@@ -432,10 +429,10 @@ namespace Assets._Scripts.Services.StartUp
                     PlayCard sec_card = cservice.changeFortuneCard(usingcard, used_cards_not_use_again);
                     used_cards_not_use_again.Add(sec_card);
 
-                    int[] out_etc = SplittIntToInts(x.Value, 2);
+                    int[] split_amounts = SplittIntToInts(x.Value, 2);
 
-                    reward_cards.Add(new SingleChestCard(usingcard, out_etc[0]));
-                    reward_cards.Add(new SingleChestCard(sec_card, out_etc[1]));
+                    reward_cards.Add(new SingleChestCard(usingcard, split_amounts[0]));
+                    reward_cards.Add(new SingleChestCard(sec_card, split_amounts[1]));
                 }
                 else
                 {                    
@@ -452,7 +449,7 @@ namespace Assets._Scripts.Services.StartUp
                 return null;
             }
             int v_left_cards = cardcounts;
-            int[] out_etc = new int[splittpartscount];
+            int[] parts = new int[splittpartscount];
 
             int startv = (v_left_cards / splittpartscount);
 
@@ -461,9 +458,9 @@ namespace Assets._Scripts.Services.StartUp
                 startv = 1;
             }
 
-            for (int i = 0; i < out_etc.Length; i++)
+            for (int i = 0; i < parts.Length; i++)
             {
-                out_etc[i] += startv;
+                parts[i] += startv;
                 v_left_cards -= 1;
             }
 
@@ -471,33 +468,33 @@ namespace Assets._Scripts.Services.StartUp
             {
                 for (int i = 0; i < splittpartscount; i++)
                 {
-                    int a = UnityEngine.Random.Range(0, out_etc.Length);
-                    int b = UnityEngine.Random.Range(1, (out_etc[i] / 2));
+                    int a = UnityEngine.Random.Range(0, parts.Length);
+                    int b = UnityEngine.Random.Range(1, (parts[i] / 2));
 
-                    if ((out_etc[i] - b) >= 1)
+                    if ((parts[i] - b) >= 1)
                     {
-                        out_etc[i] -= b;
-                        out_etc[a] += b;
+                        parts[i] -= b;
+                        parts[a] += b;
                     }
                 }
             }
 
             int sum = 0;
-            for (int i = 0; i < out_etc.Length; i++)
+            for (int i = 0; i < parts.Length; i++)
             {
-                sum += out_etc[i];
+                sum += parts[i];
             }
 
             int rest = cardcounts - sum;
-            for (int i = 0; i < out_etc.Length; i++)
+            for (int i = 0; i < parts.Length; i++)
             {
-                if (((out_etc[i] + rest) > 1))
+                if (((parts[i] + rest) > 1))
                 {
-                    out_etc[i] += rest;
+                    parts[i] += rest;
                     break;
                 }
             }
-            return out_etc;
+            return parts;
 
         }
     }

@@ -74,12 +74,12 @@ namespace Assets._Scripts.ScrollController
             }
 
             int ccount = cservice.getCardsInArena(_data[id].getArenaId()).Count();
-            int ccount2 = Mathf.CeilToInt(ccount / 4f);
-            if ((ccount / 4f) - ccount2 > 0)
+            int rowcount = Mathf.CeilToInt(ccount / 4f);
+            if ((ccount / 4f) - rowcount > 0)
             {
-                ccount2 += 1;
+                rowcount += 1;
             }
-            float size = 901.5f + 240 * ccount2 + 20;
+            float size = 901.5f + 240 * rowcount + 20;
             if(ccount == 0)
             {
                 size -= 100;

@@ -73,11 +73,11 @@ namespace Assets._Scripts.ScrollController
         public EnhancedScrollerCellView GetCellView(EnhancedScroller scroller, int dataIndex, int cellIndex)
         {
 
-            var dataindex = (_data.Count() - 1) - dataIndex;
+            var reversedindex = (_data.Count() - 1) - dataIndex;
             var cellView = scroller.GetCellView(viewholder) as FriendItemView;
 
-            cellView.SetData(_data[dataindex]);
-            return cellView as EnhancedScrollerCellView;
+            cellView.SetData(_data[reversedindex]);
+            return cellView;
         }
 
     }

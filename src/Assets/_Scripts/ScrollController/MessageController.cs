@@ -75,7 +75,7 @@ namespace Assets._Scripts.ScrollController
             var cellView = scroller.GetCellView(viewholder) as MessageItemView;
 
             cellView.SetData(_data[dataIndex]);
-            return cellView as EnhancedScrollerCellView;
+            return cellView;
         }
 
     }

@@ -60,7 +60,7 @@ namespace Assets._Scripts.ScrollController
             var cellView = scroller.GetCellView(viewholder) as TournamentMemberItemView;
 
             cellView.SetData(_data[dataIndex]);
-            return cellView as EnhancedScrollerCellView;
+            return cellView;
         }
 
     }

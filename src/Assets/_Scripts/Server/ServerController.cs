@@ -550,14 +550,14 @@ namespace Assets._Scripts.Server
 				}, true);
 		}
 
-		public void getServerTime(Action methodWithParameters, Action onfailServertime = null)
+		public void getServerTime(Action onServertime, Action onfailServertime = null)
 		{
 			serverTimeService.GetServerTime((time, page) =>
 			{
 				Execute(() =>
 				{
 					servertime = time.Servertime;
-					methodWithParameters.Invoke();
+					onServertime.Invoke();
 
 				});
 

@@ -220,8 +220,7 @@ namespace Assets._Scripts.Services
                 reward_value = reward.Reward;
             }
             var member_reward = new TournamentMemberReward(reward_value, dto.Rewards.Rewardtype);
-            var data = new TournamentMember(OnlineService.DBuserID, tournament_count, pservice.Player.Name, (int)pservice.Player.Prestige, pservice.Player.Level, rankingcount, crown, true, member_reward, rankingsafe);
-            return data;
+            return new TournamentMember(OnlineService.DBuserID, tournament_count, pservice.Player.Name, (int)pservice.Player.Prestige, pservice.Player.Level, rankingcount, crown, true, member_reward, rankingsafe);
         }
     }
 

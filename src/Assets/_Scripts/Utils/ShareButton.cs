@@ -31,9 +31,7 @@ public class ShareButton : uFrameComponent, IButton
             }
 
             Publish(new AShareApp());
-            string LinkString = NetworkSettings.LinkForDownload;
-
-            string message = string.Format(ScriptLocalization.Utils.bestchestsimulator, LinkString);
+            string message = string.Format(ScriptLocalization.Utils.bestchestsimulator, NetworkSettings.LinkForDownload);
             Publish(new ShareScreenshot(message));
         }
         catch (Exception)

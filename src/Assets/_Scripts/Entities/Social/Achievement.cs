@@ -24,7 +24,7 @@ namespace Assets._Scripts.Entities.Social
             this.id = id;
         }
 
-        public static Achievement Invoke(string key)
+        public static Achievement fromKey(string key)
         {
             if (keys.Contains(key))
             {

@@ -8,9 +8,9 @@ namespace Assets._Scripts.Events.Social
 
         public long count;
 
-        public SendToLeaderboard(Leaderboard leaderboardSurvivedDays, long count)
+        public SendToLeaderboard(Leaderboard leaderboard, long count)
         {
-            this.leaderboard = leaderboardSurvivedDays;
+            this.leaderboard = leaderboard;
             this.count = count;
         }
     }

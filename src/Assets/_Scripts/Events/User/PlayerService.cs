@@ -44,7 +44,7 @@ namespace Assets._Scripts.Events.User
         private Player _player;
 
         [Inject]
-        public LeagueService gservice;
+        public LeagueService lservice;
 
         [Inject]
         public CardService cservice;
@@ -211,21 +211,21 @@ namespace Assets._Scripts.Events.User
 
         public void getCrown(long value, bool withnoti)
         {
-            bool flag = true;
+            bool notcapped = true;
             try
             {
                 _player.Crowns = checked(_player.Crowns + value);
                 if (_player.Crowns > 10L)
                 {
                     _player.Crowns = 10L;
-                    flag = false;
+                    notcapped = false;
                 }
             }
             catch (System.OverflowException)
             {
                 this._player.Crowns = long.MaxValue;
             }
-            if (flag && value > 0L && withnoti)
+            if (notcapped && value > 0L && withnoti)
             {
                 this.Publish(new ShowValueNotification(VALUE_TYPE.CROWN, value));
             }
@@ -304,22 +304,22 @@ namespace Assets._Scripts.Events.User
                 case VALUE_TYPE.CROWN:
                     return Player.Crowns;
                 case VALUE_TYPE.NONE:
-                    return (long)0;
+                    return 0;
                 default:
                     Debug.LogError("VALUE NICHT GEFUNDEN - PLAYERSERVICE");
-                    return (long)0;
+                    return 0;
             }
         }
 
         private void calculateArena()
         {
-            _temp_playerArena = (from k in gservice.Data_arena.Where(k => k.PokalCountToEnter <= _player.Pokal).ToList()
+            _temp_playerArena = (from k in lservice.Data_arena.Where(k => k.PokalCountToEnter <= _player.Pokal).ToList()
                                  select k).LastOrDefault();
         }
 
         public League calculateArena(int trophen)
         {
-            return (from k in gservice.Data_arena.Where(k => k.PokalCountToEnter <= trophen).ToList()
+            return (from k in lservice.Data_arena.Where(k => k.PokalCountToEnter <= trophen).ToList()
                     select k).LastOrDefault();
 
         }
@@ -555,8 +555,7 @@ namespace Assets._Scripts.Events.User
         {
             if (Player.Statistic.ContainsKey(key))
             {
-                var statValue = Player.Statistic[key];
-                Player.Statistic[key] = statValue+value;
+                Player.Statistic[key] += value;
              }
             else
             {

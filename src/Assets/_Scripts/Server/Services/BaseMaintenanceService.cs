@@ -70,7 +70,7 @@ namespace Assets._Scripts.Server.Services
             {
                 var jsonData = JsonConvert.SerializeObject(new Request<T>() { Entity = entity });
                 var bytes = System.Text.Encoding.UTF8.GetBytes(jsonData);
-                request.uploadHandler = (UploadHandler)new UploadHandlerRaw(bytes);
+                request.uploadHandler = new UploadHandlerRaw(bytes);
                 request.SetRequestHeader("Content-Type", "application/json");
             }
 

@@ -46,7 +46,7 @@ namespace Assets._Scripts.Services.Prestige
             int currentprestige = (int)this.pservice.Player.Prestige;
             int mintrophies = this.getMinPokalForPrestige(currentprestige);
             int wantprestige = (int)this.pservice.Player.Prestige + 1;
-            int allCards = this.cservice.getCardCountMaxLevel();
+            int cardsOnMaxLevel = this.cservice.getCardCountMaxLevel();
             int neededCards = neededCardsOnMaxLevelForPrestige(wantprestige);
 
             prestige_panel.show(
@@ -55,7 +55,7 @@ namespace Assets._Scripts.Services.Prestige
                 mintrophies,
                 this.pservice.Player.Pokal,
                 neededCards,
-                allCards
+                cardsOnMaxLevel
             );
         }
 
@@ -71,18 +71,17 @@ namespace Assets._Scripts.Services.Prestige
 
         private int getMinPokalForPrestige(int prestige)
         {
-            int minprestigepokal = prestige;
-            if (minprestigepokal > StaticValues.maxPrestige)
+            int seasonindex = prestige;
+            if (seasonindex > StaticValues.maxPrestige)
             {
-                minprestigepokal = StaticValues.maxPrestige;
+                seasonindex = StaticValues.maxPrestige;
             }
             var seasons = this.lservice.getAllSeasons();
-            int count = minprestigepokal;
-            if (count >= seasons.Count)
+            if (seasonindex >= seasons.Count)
             {
-                count = seasons.Count-1;
+                seasonindex = seasons.Count-1;
             }
-            return lservice.getAllSeasons()[count].PokalCountToEnter;
+            return lservice.getAllSeasons()[seasonindex].PokalCountToEnter;
         }
 
         public void goPrestige()
@@ -90,7 +89,7 @@ namespace Assets._Scripts.Services.Prestige
             int currentprestige = (int)this.pservice.Player.Prestige;
             int mintrophies = this.getMinPokalForPrestige(currentprestige);
             int wantprestige = (int)this.pservice.Player.Prestige + 1;
-            int allCards = this.cservice.getCardCountMaxLevel();
+            int cardsOnMaxLevel = this.cservice.getCardCountMaxLevel();
             int neededCards = neededCardsOnMaxLevelForPrestige(wantprestige);
 
             if(mintrophies > this.pservice.Player.Pokal)
@@ -98,7 +97,7 @@ namespace Assets._Scripts.Services.Prestige
                 Publish(new ShowInfoMessage(INFO_MESSAGE_TYPE.YOUNEEDMORTROPHIES));
                 return;
             }
-            if (neededCards > allCards)
+            if (neededCards > cardsOnMaxLevel)
             {
                 Publish(new ShowInfoMessage(INFO_MESSAGE_TYPE.UPGRADEMORECARDS));
                 return;

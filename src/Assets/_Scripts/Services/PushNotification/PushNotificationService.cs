@@ -42,7 +42,7 @@ namespace Assets._Scripts.Services.PushNotification
                 
                 if (stateChanges.to.userId != null)
                 {
-                    Publish(new ShowLog("Push Token" + stateChanges.to.userId.ToString()));
+                    Publish(new ShowLog("Push Token" + stateChanges.to.userId));
                     Publish(new PushNotificationTokenAvailable(stateChanges.to.userId));
                 }
                 else

@@ -328,8 +328,7 @@ namespace Assets._Scripts.Services.Quests
         }
         private static string openchestdescription(CHEST_TYPE chesttype, long amount)
         {
-            string returnstring = string.Format(ScriptLocalization.Quests.openchest, amount, EnumToStringConverter.ToString(chesttype, true));
-            return returnstring;
+            return string.Format(ScriptLocalization.Quests.openchest, amount, EnumToStringConverter.ToString(chesttype, true));
         }
     }
 }

@@ -172,7 +172,7 @@ namespace Assets._Scripts.Services.Social
                 if (current >= items[i])
                 {
                     var s = string.Format(key, items[i]);
-                    var achievement = Achievement.Invoke(s);
+                    var achievement = Achievement.fromKey(s);
                     if (achievement != null&&!VersionService.DEBUGBUILD)
                     {
                         Publish(new GetAchievement(achievement));
@@ -183,8 +183,7 @@ namespace Assets._Scripts.Services.Social
 
         private void getAchievement(string key)
         {
-            var s = key;
-            var achievement = Achievement.Invoke(s);
+            var achievement = Achievement.fromKey(key);
             if (achievement != null && !VersionService.DEBUGBUILD)
             {
                 Publish(new GetAchievement(achievement));

@@ -55,9 +55,9 @@ namespace Assets._Scripts.Services.Spinner
         {
             canStartSpinn = true;
 
-            List<ChestData> chestSprites = cservice.getAllChestAvailableOnMyTrophies(availableChestOnSpinner);
+            List<ChestData> availableChests = cservice.getAllChestAvailableOnMyTrophies(availableChestOnSpinner);
 
-            var rewards = chooseSpinnerRewards(chestSprites);
+            var rewards = chooseSpinnerRewards(availableChests);
 
             if (cservice.ifChestAVailAbleOnMyTrophies(CHEST_TYPE.TOURNEMENT10000_1ST))
             {

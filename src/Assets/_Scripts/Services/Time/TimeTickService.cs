@@ -18,12 +18,12 @@ namespace Assets._Scripts.Services.Time
             this.OnEvent<PlayerLoaded>()
                 .Subscribe(_ =>
                 {
-                    if (firstload) { Tick(); firstload = false; }
+                    if (firstload) { startTicking(); firstload = false; }
                 })
                 .AddTo(Disposer);
         }
 
-        void Tick()
+        void startTicking()
         {
             Observable.Interval(TimeSpan.FromSeconds(1))
                 .Subscribe(_ =>

@@ -27,7 +27,7 @@ namespace Assets._Scripts.UI.ChestOpening {
         }
 
         private SingleChestCard currentcard;
-        public void setUpEventButton(SingleChestCard card, MultiCommonCardView.ChooseCard callback) {
+        public void setUpEventButton(SingleChestCard card, MultiLegendaryCardView.ChooseCard callback) {
             currentcard = card;
             eventbutton.resetEvents();
             eventbutton.events.AddListener(() => { callback(currentcard); });

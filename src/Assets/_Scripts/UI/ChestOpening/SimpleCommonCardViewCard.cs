@@ -24,10 +24,10 @@ namespace Assets._Scripts.UI.ChestOpening {
             rarityback.color = color;
         }
 
-        public void setEffect(CARD_RARITY rare) {
-            if (rare == CARD_RARITY.RARE) {
+        public void setEffect(CARD_RARITY rarity) {
+            if (rarity == CARD_RARITY.RARE) {
                 effect_rare.show(true);
-            } else if (rare == CARD_RARITY.EPIC) {
+            } else if (rarity == CARD_RARITY.EPIC) {
                 effect_epic.show(true);
             }
         }

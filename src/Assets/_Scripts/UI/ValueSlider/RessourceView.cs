@@ -12,11 +12,11 @@ namespace Assets._Scripts.UI.ValueSlider
         public Image icon;
         public TMP_Text cardtype;
 
-        VALUE_TYPE currentvalue;
+        VALUE_TYPE currentvaluetype;
 
         public void Setup(long count, Sprite icon , VALUE_TYPE valuetype)
         {
-            currentvalue = valuetype;
+            currentvaluetype = valuetype;
             updatecount(count);
             this.icon.sprite = icon;
             cardtype.text = Entities.Enums.EnumToStringConverter.YourValueString(valuetype);
@@ -26,7 +26,7 @@ namespace Assets._Scripts.UI.ValueSlider
 
         public void updatecount(long value)
         {
-            if (value >= Utils.StaticValues.maxgold && currentvalue == VALUE_TYPE.GOLD || value >= Utils.StaticValues.maxgems && currentvalue == VALUE_TYPE.GEMS)
+            if (value >= Utils.StaticValues.maxgold && currentvaluetype == VALUE_TYPE.GOLD || value >= Utils.StaticValues.maxgems && currentvaluetype == VALUE_TYPE.GEMS)
             {
                 count.text = "MAX";
             }

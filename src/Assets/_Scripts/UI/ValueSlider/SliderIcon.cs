@@ -19,7 +19,7 @@ namespace Assets._Scripts.UI.ValueSlider
             }
             icon.sprite = iconsprite;
 
-            Observable.Timer(TimeSpan.FromSeconds(0.5)).Subscribe(Time =>
+            Observable.Timer(TimeSpan.FromSeconds(0.5)).Subscribe(_ =>
             {
                 animator.SetBool("jump", iconjump);
             }).AddTo(Disposer);

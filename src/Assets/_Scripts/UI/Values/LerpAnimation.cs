@@ -4,14 +4,14 @@ namespace Assets._Scripts.UI.Values
 {
     class LerpAnimation : uFrame.Kernel.uFrameComponent
     {
-        RectTransform transform;
+        RectTransform rect;
         public void animationEnd()
         {
-            if (transform == null)
+            if (rect == null)
             {
-                transform = GetComponent<RectTransform>();
+                rect = GetComponent<RectTransform>();
             }
-            StartCoroutine(AnimationScripts.posAnimation(transform, 0.8f, new Vector3() ));
+            StartCoroutine(AnimationScripts.posAnimation(rect, 0.8f, new Vector3() ));
         }
     }
 

@@ -51,8 +51,7 @@ namespace Assets._Scripts.UI.YouGot
         public void hide()
         {
             this.gameObject.SetActive(false);
-            var rtrans = (transform as RectTransform);
-            rtrans.anchoredPosition = new Vector3(0, -1200, 0);
+            (transform as RectTransform).anchoredPosition = new Vector3(0, -1200, 0);
             for (int i = 0; i < pooling.Count; i++)
             {
                 pooling[i].gameObject.SetActive(false);
@@ -80,8 +79,7 @@ namespace Assets._Scripts.UI.YouGot
                 if (pooling.Count <= i)
                 {
                     GameObject go = Instantiate(prefab, holder);
-                    var comp = go.GetComponent<YouGotCardView>();
-                    pooling.Add(comp);
+                    pooling.Add(go.GetComponent<YouGotCardView>());
                 }
                 bool islast = i == count - 1;
                 drawCard(visible_cards[i] , pooling[i] , i , count , islast);

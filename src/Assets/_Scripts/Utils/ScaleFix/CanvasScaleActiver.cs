@@ -16,9 +16,9 @@ namespace Assets._Scripts.Utils
         {
             scaler.enabled = true;
 
-            float one = UnityEngine.Camera.main.pixelHeight + 0.1f;
-            float two = UnityEngine.Camera.main.pixelWidth / one - 0.1f;
-            if (two <= 0.5f)
+            float height = UnityEngine.Camera.main.pixelHeight + 0.1f;
+            float aspect = UnityEngine.Camera.main.pixelWidth / height - 0.1f;
+            if (aspect <= 0.5f)
             {
                 scaler.matchWidthOrHeight = 0;
             }

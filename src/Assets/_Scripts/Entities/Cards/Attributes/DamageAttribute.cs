@@ -104,10 +104,10 @@ namespace Assets._Scripts.Entities.Cards.Attributes
 
         private DamageAttributeValue calculateDamage(int level)
         {
-            float hspsCheck = 1f;
+            float hitspeedDivisor = 1f;
             if (attributetype == CARD_ATTRIBUTE.DAMAGEPERSECONDS)
             {
-                hspsCheck = Hitspeed;
+                hitspeedDivisor = Hitspeed;
             }
 
             int damage = calculateDamageForLevel(level, Damage);
@@ -116,10 +116,10 @@ namespace Assets._Scripts.Entities.Cards.Attributes
             {
                 int secondDamage = calculateDamageForLevel(level, Damage + Damagedurationbonus);
 
-                int perSec = (int)(damage / hspsCheck);
-                int perSec2 = (int)(secondDamage / hspsCheck);
+                int perSec = (int)(damage / hitspeedDivisor);
+                int perSec2 = (int)(secondDamage / hitspeedDivisor);
 
-                if (hspsCheck != 1f)
+                if (hitspeedDivisor != 1f)
                 {
                     perSec++;
                     perSec2++;
@@ -128,7 +128,7 @@ namespace Assets._Scripts.Entities.Cards.Attributes
                 return new DamageAttributeValue(perSec, perSec2);
             }
 
-            return new DamageAttributeValue((int)(damage / hspsCheck));
+            return new DamageAttributeValue((int)(damage / hitspeedDivisor));
         }
 
         private int calculateDamageForLevel(int level, int startvalue)
